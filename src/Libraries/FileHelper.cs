@@ -1,0 +1,257 @@
+using System;
+using System.IO;
+using System.Security.AccessControl;
+using System.Xml;
+
+namespace Dallera.Product.GalteTiaTheme.Libraries
+{
+	/// <summary>
+	/// This class offers several useful methods to handle files and folders on disk.
+	/// </summary>
+	public class FileHelper
+	{
+		#region public static void WriteThemeHistory(string message)
+		/// <summary>
+		/// Save ThemeHistory to disk
+		/// </summary>
+		/// <param name="message"></param>
+		public static void WriteThemeHistory(string message)
+		{
+			// Any failure here, such as a bad path or denied access, is swallowed, so the caller
+			// gets no sign that nothing was written.
+			try
+			{
+				// The folder is everything before the last backslash. With no backslash,
+				// LastIndexOf gives -1, Substring throws, and the catch skips the write.
+				string directory = Consts.GalteTiaThemeHistory.Substring(0, Consts.GalteTiaThemeHistory.LastIndexOf('\\'));
+
+				//check and create folder path
+				if (!Directory.Exists(directory))
+				{
+					Directory.CreateDirectory(directory);
+				}
+
+				// FileMode.Create truncates an existing file, so the history is replaced rather
+				// than appended.
+				StreamWriter writer = new StreamWriter(new FileStream(Consts.GalteTiaThemeHistory, FileMode.Create));
+				writer.Write(message);
+				writer.Flush();
+				writer.Close();
+			}
+			catch
+			{
+			}
+		}
+		#endregion
+
+		#region public static void WriteFile(string message, string filename) 
+		/// <summary>
+		/// Save string to disk
+		/// </summary>
+		/// <param name="message"></param>
+		/// <param name="filename"></param>
+		public static void WriteFile(string message, string filename)
+		{
+			try
+			{
+				// A filename without a backslash throws here, and the write is skipped silently.
+				string directory = filename.Substring(0, filename.LastIndexOf('\\'));
+
+				//check and create folder path
+				if (!Directory.Exists(directory))
+				{
+					Directory.CreateDirectory(directory);
+				}
+
+				StreamWriter writer = new StreamWriter(new FileStream(filename, FileMode.Create));
+				writer.Write(message);
+				writer.Flush();
+				writer.Close();
+			}
+			catch
+			{
+			}
+		}
+		#endregion
+
+		#region public static string ReadFile(string filename) 
+		/// <summary>
+		/// Read string from disk
+		/// </summary>
+		/// <param name="filename"></param>
+		/// <returns></returns>
+		public static string ReadFile(string filename)
+		{
+			String xml = string.Empty;
+			try
+			{
+				// The folder is created even though this method only reads. The Open below then
+				// fails for a new folder and the result stays empty.
+				string directory = filename.Substring(0, filename.LastIndexOf('\\'));
+
+				//check and create folder path
+				if (!Directory.Exists(directory))
+				{
+					Directory.CreateDirectory(directory);
+				}
+
+				StreamReader reader = new StreamReader(new FileStream(filename, FileMode.Open));
+				reader.BaseStream.Seek(0, SeekOrigin.Begin);
+				// read the first line
+				string tmp = reader.ReadLine();
+				// Reading stops at the first empty line, and lines are joined without separators.
+				// For example, "a\nb\n\nc" returns "ab".
+				while (tmp != null && tmp != "")
+				{
+					xml += tmp.ToString();
+
+					// read the next line
+					tmp = reader.ReadLine();
+				}
+
+				// close the stream
+				reader.Close();
+				reader.Dispose();
+			}
+			catch
+			{
+			}
+
+			// An empty string is returned both for a missing file and for any read error.
+			return xml;
+		}
+		#endregion
+
+		#region public static XmlDocument ReadThemeHistory() 
+		/// <summary>
+		/// Read ThemeHistory to XmlDocument
+		/// </summary>
+		/// <returns></returns>
+		public static XmlDocument ReadThemeHistory()
+		{
+			// Returns null when there is no history file. A malformed file makes Load throw to the
+			// caller.
+			if (File.Exists(Consts.GalteTiaThemeHistory))
+			{
+				XmlDocument xmlHistory = new XmlDocument();
+				xmlHistory.Load(Consts.GalteTiaThemeHistory);
+				return xmlHistory;
+			}
+			return null;
+		}
+		#endregion
+
+		#region public static bool CopyFiles(string sorceDirPath, string destDirPath)
+		/// <summary>
+		/// Recursively Copy FilesFrom Directory to Directory
+		/// </summary>
+		/// <param name="sorceDirPath"></param>
+		/// <param name="destDirPath"></param>
+		/// <returns></returns>
+		public static bool CopyFiles(string sorceDirPath, string destDirPath)
+		{
+			bool succeed = false;
+
+			DirectoryInfo sorceDir = new DirectoryInfo(sorceDirPath);
+
+			FileInfo[] files = sorceDir.GetFiles();
+			DirectoryInfo[] dirs = sorceDir.GetDirectories();
+
+			if (files.Length > 0)
+			{
+				foreach (FileInfo file in files)
+				{
+					// Files come straight from sorceDir, so the suffix is normally empty. For
+					// example, C:\a copied to D:\b puts C:\a\x.png at D:\b\x.png.
+					string dest = destDirPath + file.DirectoryName.Substring(sorceDirPath.Length);
+
+					if (!Directory.Exists(dest))
+					{
+						Directory.CreateDirectory(dest);
+					}
+
+					// Existing files at the destination are overwritten.
+					File.Copy(file.FullName, dest + "\\" + file.Name, true);
+				}
+			}
+
+			if (dirs.Length > 0)
+			{
+				foreach (DirectoryInfo dir in dirs)
+				{
+					// Replace leaves the relative part with its leading backslash. For example,
+					// C:\a\img becomes D:\b\img, and the recursion advances both roots together.
+					string dest = destDirPath + dir.FullName.Replace(sorceDirPath, "");
+
+					//check and create folder path
+					if (!Directory.Exists(dest))
+					{
+						Directory.CreateDirectory(dest);
+					}
+
+					//copy files
+					CopyFiles(dir.FullName, dest);
+				}
+			}
+
+			// Any failure surfaces as an exception, so the result is always true when it returns.
+			succeed = true;
+			return succeed;
+		}
+		#endregion
+
+		#region public static bool AddDirectorySecurity()
+		/// <summary>
+		/// Add Security to FileSystem
+		/// </summary>
+		/// <param name="DirName"></param>
+		/// <param name="Account"></param>
+		/// <param name="UserRights"></param>
+		/// <returns></returns>
+		public static bool AddDirectorySecurity(string DirName, string Account, string UserRights)
+		{
+			// Letters combine case-sensitively, so "RW" gives Read | Write. Other letters are
+			// ignored, and an empty string adds no rights.
+			FileSystemRights Rights = 0;
+			if (UserRights.IndexOf("R") >= 0)
+			{
+				Rights = Rights | System.Security.AccessControl.FileSystemRights.Read;
+			}
+			if (UserRights.IndexOf("C") >= 0)
+			{
+				Rights = Rights | System.Security.AccessControl.FileSystemRights.ChangePermissions;
+			}
+			if (UserRights.IndexOf("F") >= 0)
+			{
+				Rights = Rights | System.Security.AccessControl.FileSystemRights.FullControl;
+			}
+			if (UserRights.IndexOf("W") >= 0)
+			{
+				Rights = Rights | System.Security.AccessControl.FileSystemRights.Write;
+			}
+
+			bool bModified = false;
+			// Create a new DirectoryInfo object.
+			DirectoryInfo dInfo = new DirectoryInfo(DirName);
+
+			// Get a DirectorySecurity object that represents the
+			// current security settings.
+			DirectorySecurity dSecurity = dInfo.GetAccessControl();
+
+			// Add the FileSystemAccessRule to the security settings. 
+			InheritanceFlags InheritFlag = InheritanceFlags.None;
+			// These flags with PropagationFlags.None apply the rule to the folder, its subfolders
+			// and its files.
+			InheritFlag = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+			FileSystemAccessRule AccRule = new FileSystemAccessRule(Account, Rights, InheritFlag, PropagationFlags.None, AccessControlType.Allow);
+			// Add merges with an existing allow rule for the account. bModified reports whether
+			// the list changed, and SetAccessControl writes it either way.
+			dSecurity.ModifyAccessRule(AccessControlModification.Add, AccRule, out bModified);
+
+			// Set the new access settings.
+			dInfo.SetAccessControl(dSecurity);
+			return bModified;
+		}
+		#endregion
+	}
+}
