@@ -35,7 +35,7 @@ namespace Dallera.Product.GalteTiaTheme
             uc_system_close.PressButtonImage = (Bitmap)Consts.rmManager.GetObject("off_pressed");
             uc_system_close.HoverButtonImage = (Bitmap)Consts.rmManager.GetObject("off_hovered");
             uc_system_close.Click += new EventHandler(uc_system_close_Click);
-            pic_loading.Image = (Bitmap)Consts.rmManager.GetObject("load.gif");
+            pic_loading.Image = (Bitmap)Consts.rmManager.GetObject("load");
 
             /* 解包新建编辑/打开位置 */
             btn_edit.NormalImage = (Bitmap)Consts.rmManager.GetObject("bt_newopen_normal");

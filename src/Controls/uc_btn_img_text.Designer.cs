@@ -51,7 +51,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.PictureBox pictureBox1;
+        protected System.Windows.Forms.Label label1;
     }
 }
