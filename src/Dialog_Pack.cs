@@ -283,7 +283,7 @@ namespace Dallera.Product.GalteTiaTheme
                     this.btn_question.Visible = true;
                     return;
                 }
-                result =adbcmd.Exec(" shell getprop ro.galtetia.device").Replace("\r\n", "");
+                result =adbcmd.Exec(" shell getprop ro.galtetia.device").Replace(Environment.NewLine, "");
                 // An empty value for this property is taken to mean the phone does not run this
                 // OS.
                 if (string.IsNullOrEmpty(result))

@@ -464,6 +464,7 @@ namespace Dallera.Product.GalteTiaTheme
             edit_theme.Location = new Point(1,0);
             panel_main.Controls.Clear();
             panel_main.Controls.Add(edit_theme);
+            Consts.current_theme.IsEditingTheme = true;
         }
 
         private void btn_saveas_MouseUp(object sender, EventArgs e)

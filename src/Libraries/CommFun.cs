@@ -72,8 +72,12 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         }
         public static void StartHttpLink(string httplink)
         {
-            // On .NET Framework, Process.Start with a URL opens it in the default handler.
-            Process.Start(httplink);
+            // On .NET Framework, Process.Start with a URL opens it in the default handler. Mono
+            // opens a URL only when the desktop's opener, xdg-open, is started by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + httplink + "\"");
+            else
+                Process.Start(httplink);
         }
         /// <summary>
         /// Returns true only for a non-empty string made entirely of digits. Signs, spaces and

@@ -28,7 +28,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 
 		public static string MainModulePath {
 			get {
-				return Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+				return Path.GetDirectoryName(typeof(Consts).Assembly.Location);
 			}
 		}
 

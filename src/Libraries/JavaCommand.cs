@@ -94,7 +94,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         /// <param name="unpackpath">解压路径。</param>
         public bool UnPacks(string packPath, string unpackpath)
         {
-            string cmd = " -jar apktool.jar d \"" + packPath + "\" \"" + unpackpath + "\"";
+            string cmd = " -jar apktool.jar d \"" + packPath + "\" -o \"" + unpackpath + "\"";
             bool b = true;
             try
             {
@@ -119,9 +119,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             try
             {
                 //打包
-                string cmd = " package -f -M \"%1\\AndroidManifest.xml\" -I framework-res.apk -F \"%1.lwt\" -S \"%1\\res\" -x 10 -A \"%1\\assets\"";
+                string cmd = " package -f -M \"%1\\AndroidManifest.xml\" -I framework-res.apk -F \"%1.tmp\" -S \"%1\\res\" -x 10 -A \"%1\\assets\"";
                 // For example, PackPath C:\t\x gives manifest C:\t\x\AndroidManifest.xml and
-                // output C:\t\x.lwt.
+                // output C:\t\x.tmp, which is signed into C:\t\x.lwt.
                 cmd = cmd.Replace("%1", PackPath);//替换打包的文件名称
                 Runinfo.Append(JavaCmd(Consts.ApkToolPath + @"\aapt.exe", cmd));
                 //等待执行完成。
@@ -136,7 +136,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 if (!Runinfo.ToString().Contains("error:"))
                 {
                     //签名
-                    cmd = " -Xmx512m -jar signapk.jar -w testkey.x509.pem testkey.pk8 \"%1.lwt\" \"%1.lwt\"";
+                    cmd = " -Xmx512m -jar signapk.jar -w testkey.x509.pem testkey.pk8 \"%1.tmp\" \"%1.lwt\"";
                     cmd = cmd.Replace("%1", PackPath);//替换打包的文件名称
                     Runinfo.Append(JavaCmd("Java.exe", cmd));
                     //等待执行完成。
@@ -145,6 +145,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                         Thread.Sleep(200);
                     }
                 }
+                File.Delete(PackPath + ".tmp");
             }
             catch (Exception ex)
             {
@@ -172,7 +173,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             // Skips the header line containing "attached" and empty lines, and keeps the text
             // before the tab. For example, "abc\tdevice" gives "abc". Serials are joined with no
             // separator.
-            string[] strresult = strReturn.ToString().Replace("\r\n", "&").Split('&');
+            string[] strresult = strReturn.ToString().Replace(Environment.NewLine, "&").Split('&');
             foreach (string str in strresult)
             {
                 if (str.IndexOf("attached") <= -1 && !str.Equals(string.Empty))

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Dallera.Product.GalteTiaTheme;
+using Dallera.Product.GalteTiaTheme.Libraries;
+
+namespace GaltetiaThemeBuilder.Tests
+{
+    /// <summary>
+    /// The per-user folders, a fresh program state for each test, and themes to work on.
+    /// </summary>
+    static class Env
+    {
+        public static string UserDir
+        {
+            get { return Path.Combine(Consts.PersonalFloderPath, "GalteTiaTheme"); }
+        }
+
+        public static string Log(string name)
+        {
+            string path = Path.Combine(UserDir, "LOG", name);
+            return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
+        }
+
+        /// <summary>
+        /// Forgets the open theme, the history and the stand-ins' records, and writes the empty
+        /// history that the program writes at start.
+        /// </summary>
+        public static void Reset()
+        {
+            Consts.current_theme = new CurrentTheme();
+            Consts.IsAutoMakePreview = false;
+            Consts.IsUpdatePreview = false;
+            Consts.IsShowReplaceUIAgain = false;
+            foreach (string file in new[] { Consts.GalteTiaThemeHistory, Consts.GaltetiaThemeLoad,
+                                            Path.Combine(UserDir, "LOG", "explorer.txt"), Path.Combine(UserDir, "LOG", "browser.txt") })
+            {
+                File.Delete(file.Replace('\\', '/'));
+            }
+            FileHelper.WriteThemeHistory("<ThemeHistory></ThemeHistory>");
+        }
+
+        public static string NewFolder()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "galtetia-tests", Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// A theme copied from the standard package of that density, made the current theme as
+        /// dialog_new makes it.
+        /// </summary>
+        public static string Theme(string density = "HDPI")
+        {
+            string path = Path.Combine(NewFolder(), "theme");
+            FileHelper.CopyFiles(density == "XHDPI" ? Consts.StanderThemeXHDPIDir : Consts.StanderThemeHDPIDir, path);
+            Consts.current_theme.STORE_PATH = path;
+            Consts.current_theme.ThemeType = density;
+            Consts.current_theme.ThemeEditType = ThemeType.New;
+            return path;
+        }
+
+        public static frm_main MainForm()
+        {
+            frm_main main = new frm_main();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static T Editor<T>(frm_main main) where T : Control
+        {
+            Control panel = Ui.Get<Panel>(Ui.Get<Panel>(main, "panel_main").Controls[0], "panel_main_edit");
+            return (T)panel.Controls[0];
+        }
+    }
+}
