@@ -86,8 +86,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			try
 			{
 				// The folder is created even though this method only reads. The Open below then
-				// fails for a new folder and the result stays empty.
-				string directory = filename.Substring(0, filename.LastIndexOf('\\'));
+				// fails for a new folder and the result stays empty. A FileInfo's full name may use
+				// either separator.
+				string directory = filename.Substring(0, filename.LastIndexOfAny(new char[] { '\\', '/' }));
 
 				//check and create folder path
 				if (!Directory.Exists(directory))
@@ -152,6 +153,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		{
 			bool succeed = false;
 
+			// The subfolders' FullName comes normalised, so the source path is normalised the same
+			// way before it is cut off them.
+			sorceDirPath = new DirectoryInfo(sorceDirPath).FullName;
 			DirectoryInfo sorceDir = new DirectoryInfo(sorceDirPath);
 
 			FileInfo[] files = sorceDir.GetFiles();

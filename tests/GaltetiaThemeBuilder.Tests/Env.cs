@@ -61,6 +61,30 @@ namespace GaltetiaThemeBuilder.Tests
             return path;
         }
 
+        /// <summary>
+        /// Ends the second instances of the program that a test made start, before they read the
+        /// load file, and tells how many there were.
+        /// </summary>
+        public static int KillOtherInstances()
+        {
+            int count = 0;
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                int pid;
+                if (!int.TryParse(Path.GetFileName(dir), out pid) || pid == System.Diagnostics.Process.GetCurrentProcess().Id) continue;
+                try
+                {
+                    if (!File.ReadAllText(dir + "/cmdline").Contains("GaltetiaThemeBuilder.exe")) continue;
+                    System.Diagnostics.Process.GetProcessById(pid).Kill();
+                    count++;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return count;
+        }
+
         public static frm_main MainForm()
         {
             frm_main main = new frm_main();

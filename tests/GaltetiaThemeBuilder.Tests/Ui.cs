@@ -65,18 +65,33 @@ namespace GaltetiaThemeBuilder.Tests
             var done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            EventHandler tick = null;
+            tick = delegate
             {
+                // A step may open a modal dialog of its own. A busy timer does not tick again, so
+                // each step runs with a timer of its own; a form is marked while its step runs.
                 foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
                     if (done.Contains(form) || !form.Visible || form is OpLayer) continue;
-                    var step = pending.FirstOrDefault(s => TryStep(s, form, ref failure));
-                    if (step == null) continue;
-                    done.Add(form);
-                    pending.Remove(step);
-                    break;
+                    foreach (var step in pending.ToList())
+                    {
+                        done.Add(form);
+                        var inner = new Timer { Interval = 50 };
+                        inner.Tick += tick;
+                        inner.Start();
+                        bool taken = TryStep(step, form, ref failure);
+                        inner.Stop();
+                        inner.Dispose();
+                        if (taken)
+                        {
+                            pending.Remove(step);
+                            return;
+                        }
+                        done.Remove(form);
+                    }
                 }
             };
+            timer.Tick += tick;
             timer.Start();
             try
             {
@@ -134,18 +149,39 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         /// <summary>
-        /// A step that answers the folder browser with path, as the OK button does.
+        /// A step that answers the folder browser with path, as its OK button does.
         /// </summary>
         public static Func<Form, bool> Folder(string path)
         {
             return form =>
             {
-                if (form.GetType().Name != "FolderBrowserDialogForm") return false;
-                Control panel = form.Controls[0];
-                panel.GetType().GetProperty("SelectedPath").SetValue(panel, path);
-                panel.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                FolderBrowserDialog dialog = Chooser(form) as FolderBrowserDialog;
+                if (dialog == null) return false;
+                dialog.SelectedPath = path;
+                Get<Button>(dialog, "okButton").PerformClick();
                 return true;
             };
+        }
+
+        /// <summary>
+        /// A step that answers a file chooser with path, typed in as its file name.
+        /// </summary>
+        public static Func<Form, bool> File(string path)
+        {
+            return form =>
+            {
+                FileDialog dialog = Chooser(form) as FileDialog;
+                if (dialog == null) return false;
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+                return true;
+            };
+        }
+
+        static CommonDialog Chooser(Form form)
+        {
+            FieldInfo owner = form.GetType().GetField("owner", All);
+            return owner == null ? null : owner.GetValue(form) as CommonDialog;
         }
 
         /// <summary>
