@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Dallera.Product.GalteTiaTheme;
+using Dallera.Product.GalteTiaTheme.Controls;
 using Dallera.Product.GalteTiaTheme.Libraries;
 
 namespace GaltetiaThemeBuilder.Tests
@@ -85,6 +86,41 @@ namespace GaltetiaThemeBuilder.Tests
             return count;
         }
 
+        /// <summary>
+        /// A blank image of that size, written as the file's extension says.
+        /// </summary>
+        public static string Image(int width, int height, string name = "image.png")
+        {
+            string path = Path.Combine(NewFolder(), name);
+            using (var bitmap = new System.Drawing.Bitmap(width, height))
+            {
+                bitmap.Save(path, name.EndsWith(".jpg") ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        public static System.Drawing.Size SizeOf(string path)
+        {
+            using (var image = System.Drawing.Image.FromFile(path))
+            {
+                return image.Size;
+            }
+        }
+
+        /// <summary>
+        /// The main window with the current theme open in the editor, on the tree item name.
+        /// </summary>
+        public static T Editor<T>(string item) where T : Control
+        {
+            frm_main main = MainForm();
+            main.IntoEditTheme();
+            Application.DoEvents();
+            uc_main_edit edit = (uc_main_edit)Ui.Get<Panel>(main, "panel_main").Controls[0];
+            Ui.Call(edit, "ChangeTabMenu", item);
+            Application.DoEvents();
+            return (T)Ui.Get<Panel>(edit, "panel_main_edit").Controls[0];
+        }
+
         public static frm_main MainForm()
         {
             frm_main main = new frm_main();
@@ -93,10 +129,5 @@ namespace GaltetiaThemeBuilder.Tests
             return main;
         }
 
-        public static T Editor<T>(frm_main main) where T : Control
-        {
-            Control panel = Ui.Get<Panel>(Ui.Get<Panel>(main, "panel_main").Controls[0], "panel_main_edit");
-            return (T)panel.Controls[0];
-        }
     }
 }

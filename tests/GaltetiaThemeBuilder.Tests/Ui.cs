@@ -178,6 +178,28 @@ namespace GaltetiaThemeBuilder.Tests
             };
         }
 
+        /// <summary>
+        /// A step that answers the next MessageBox with result.
+        /// </summary>
+        public static Func<Form, bool> Reply(DialogResult result)
+        {
+            return form =>
+            {
+                if (form.GetType().Name != "MessageBoxForm") return false;
+                form.DialogResult = result;
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// Drops a file on a control's DragDrop handler, as the file manager does.
+        /// </summary>
+        public static void Drop(object owner, string handler, object target, string file)
+        {
+            var data = new DataObject(DataFormats.FileDrop, new[] { file });
+            Call(owner, handler, target, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
         static CommonDialog Chooser(Form form)
         {
             FieldInfo owner = form.GetType().GetField("owner", All);
