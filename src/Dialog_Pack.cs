@@ -205,10 +205,10 @@ namespace Dallera.Product.GalteTiaTheme
         /// <param name="e"></param>
         void uc_btn_open_theme_MouseUp(object sender, EventArgs e)
         {
-            // STORE_PATH must contain a backslash, and this split runs outside the try. file_name
-            // keeps the leading backslash. For example "D:\t\foo" gives "D:\t" plus "\foo.lwt".
-            string file_path = Consts.current_theme.STORE_PATH.Substring(0,Consts.current_theme.STORE_PATH.LastIndexOf("\\"));
-            string file_name = Consts.current_theme.STORE_PATH.Substring(Consts.current_theme.STORE_PATH.LastIndexOf("\\")) + ".lwt";
+            // STORE_PATH must contain a separator, and this split runs outside the try. file_name
+            // keeps the leading separator. For example "D:\t\foo" gives "D:\t" plus "\foo.lwt".
+            string file_path = Consts.current_theme.STORE_PATH.Substring(0,Consts.current_theme.STORE_PATH.LastIndexOfAny(new char[] { '\\', '/' }));
+            string file_name = Consts.current_theme.STORE_PATH.Substring(Consts.current_theme.STORE_PATH.LastIndexOfAny(new char[] { '\\', '/' })) + ".lwt";
             try
             {
                 System.Diagnostics.Process.Start("explorer.exe"," /e,/select,\"" + file_path+file_name + "\"");

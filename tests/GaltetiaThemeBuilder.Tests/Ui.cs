@@ -63,6 +63,7 @@ namespace GaltetiaThemeBuilder.Tests
         {
             var pending = new List<Func<Form, bool>>(steps);
             var done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var seen = new HashSet<Form>();
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
             EventHandler tick = null;
@@ -73,6 +74,9 @@ namespace GaltetiaThemeBuilder.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
                     if (done.Contains(form) || !form.Visible || form is OpLayer) continue;
+                    // A form is first seen while it may still be loading (a Load handler can
+                    // pump messages), so it is answered from the next tick on.
+                    if (seen.Add(form)) continue;
                     foreach (var step in pending.ToList())
                     {
                         done.Add(form);
