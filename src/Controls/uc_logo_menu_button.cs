@@ -44,24 +44,32 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.MouseUpEvent += new MouseEventHandler(menu_button_MouseUp);
         }
 
+        /// <summary>
+        /// Shows the image of a mouse state; null is the normal state.
+        /// </summary>
+        protected virtual void ShowState(Image image)
+        {
+            this.BackgroundImage = image;
+        }
+
         private void menu_button_MouseEnter(object sender, EventArgs e)
         {
-            this.BackgroundImage = buttonHoverImage;
+            ShowState(buttonHoverImage);
         }
 
         private void menu_button_MouseLeave(object sender, EventArgs e)
         {
-            this.BackgroundImage = null;
+            ShowState(null);
         }
 
         private void menu_button_MouseDown(object sender, MouseEventArgs e)
         {
-            this.BackgroundImage = buttonPressImage;
+            ShowState(buttonPressImage);
         }
 
         private void menu_button_MouseUp(object sender, MouseEventArgs e)
         {
-            this.BackgroundImage = buttonHoverImage;
+            ShowState(buttonHoverImage);
             if (CustomClickEvent != null)
                 CustomClickEvent(this, e);
         }
