@@ -15,6 +15,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         private string str_zh_xml = "\\res\\values-zh-rCN\\strings.xml";
         private string str_eng_xml = "\\res\\values\\strings.xml";
         private string str_manifest = "\\AndroidManifest.xml";
+        private string android_ns = "http://schemas.android.com/apk/res/android";
 
         public uc_baseinfo_config()
         {
@@ -34,8 +35,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             txt_author_zh.ChangedText = ReadString(xml_zh, "author");
             txt_name_en.ChangedText = ReadString(xml_en, "theme_name");
             txt_author_en.ChangedText = ReadString(xml_en, "author");
-            XmlAttribute version = LoadXml(store_path + str_manifest).DocumentElement.Attributes["android:versionCode"];
-            txt_version.ChangedText = version == null ? string.Empty : version.Value;
+            txt_version.ChangedText = LoadXml(store_path + str_manifest).DocumentElement.GetAttribute("versionCode", android_ns);
         }
 
         private void uc_btn_save_Click(object sender, EventArgs e)
@@ -52,7 +52,8 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             xml_en.Save(store_path + str_eng_xml);
 
             XmlDocument manifest = LoadXml(store_path + str_manifest);
-            manifest.DocumentElement.Attributes["android:versionCode"].Value = txt_version.ChangedText;
+            // An unpacked theme's manifest may have no versionCode; it is added then.
+            manifest.DocumentElement.SetAttribute("versionCode", android_ns, txt_version.ChangedText);
             manifest.Save(store_path + str_manifest);
         }
 

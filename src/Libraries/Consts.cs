@@ -16,10 +16,10 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 		private static string _XHDPIDescirption = string.Empty;
 		private static string _HDPIDescription = string.Empty;
 		/// <summary>
-		/// Starts with a backslash so it can be appended straight to a directory path such as
-		/// MainModulePath.
+		/// Starts with a directory separator so it can be appended straight to a directory path
+		/// such as MainModulePath.
 		/// </summary>
-		public static string MainAssemblyName = @"\GaltetiaThemeBuilder.exe";
+		public static string MainAssemblyName = Path.DirectorySeparatorChar + "GaltetiaThemeBuilder.exe";
 		public static bool IsShowReplaceUIAgain = false;
 
 		public static string PersonalFloderPath {
