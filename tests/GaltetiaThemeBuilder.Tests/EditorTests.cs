@@ -103,6 +103,8 @@ namespace GaltetiaThemeBuilder.Tests
             Assert.Equal(8, preview.Controls.Count);
             Ui.Call(icons, "btn_page_three_Click", icons, EventArgs.Empty);
             Assert.Equal(3, preview.Controls.Count);
+            Ui.Click(Ui.Get<object>(icons, "uc_btn_refresh"));
+            Assert.Equal(3, preview.Controls.Count);
 
             var texts = new List<string>();
             string good = Env.Image(80, 80);
@@ -149,7 +151,7 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         [Fact]
-        public void Wallpaper_ChosenImageCroppedTo960x800AndSaved()
+        public void Wallpaper_ChosenOrDroppedImageCroppedAndSaved()
         {
             Env.Reset();
             string store = Env.Theme();
@@ -157,7 +159,12 @@ namespace GaltetiaThemeBuilder.Tests
 
             Ui.Answer(() => Ui.Click(Ui.Get<object>(wallpaper, "uc_btn_select_wall")), Ui.File(Env.Image(1920, 1200, "photo.jpg")));
 
-            Assert.Equal(new Size(960, 800), Env.SizeOf(Path.Combine(store, "res", "drawable-hdpi", "wallpaper.jpg")));
+            string saved = Path.Combine(store, "res", "drawable-hdpi", "wallpaper.jpg");
+            Assert.Equal(new Size(960, 800), Env.SizeOf(saved));
+
+            File.Delete(saved);
+            Ui.Drop(wallpaper, "panel_background_image_DragDrop", wallpaper, Env.Image(800, 800, "square.jpg"));
+            Assert.Equal(new Size(800, 667), Env.SizeOf(saved));
             wallpaper.FindForm().Close();
         }
 
