@@ -129,7 +129,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     File.Delete(save_path);
                 // This saves the image on screen: the DealImage result when resizing happened,
                 // otherwise the image as loaded.
-                pic_Selected_Image.Image.Save(save_path.Replace('\\', Path.DirectorySeparatorChar), ImageCodec, Ep);
+                pic_Selected_Image.Image.Save(FileHelper.LocalPath(save_path), ImageCodec, Ep);
             }
         }
         private void uc_phone_backgroundImgae_Load(object sender, EventArgs e)
@@ -320,7 +320,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 string save_path = Consts.WallPaper_Path + "wallpaper.jpg";
                 if (File.Exists(save_path))
                     File.Delete(save_path);
-                pic_Selected_Image.Image.Save(save_path.Replace('\\', Path.DirectorySeparatorChar), ImageCodec, Ep);
+                pic_Selected_Image.Image.Save(FileHelper.LocalPath(save_path), ImageCodec, Ep);
             }
         }
 

@@ -217,22 +217,22 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 using (Bitmap bitmap = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap.Save((Consts.WallPaper_Path + "thumbnail.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
                 using (Bitmap bitmap2 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap2.Save((Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap2.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
             }
             else
             {
                 using (Bitmap bitmap3 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap3.Save((Consts.WallPaper_Path + "thumbnail.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap3.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
                 using (Bitmap bitmap4 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap4.Save((Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
             }
             // Reread from the stored path so the box shows the saved, resized file rather than the
@@ -252,22 +252,22 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 using (Bitmap bitmap = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap.Save((Consts.WallPaper_Path + "thumbnail_launcher.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
                 using (Bitmap bitmap2 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap2.Save((Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap2.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
             }
             else
             {
                 using (Bitmap bitmap3 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap3.Save((Consts.WallPaper_Path + "thumbnail_launcher.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap3.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
                 using (Bitmap bitmap4 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap4.Save((Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg);
+                    bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
             }
             Consts.IsUpdatePreview = true;

@@ -193,14 +193,14 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                                                     , new Size(147, 245), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save((Consts.WallPaper_Path + "thumbnail.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     //生成大图
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                     , new Size(480, 800), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bigImg.Save((Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_0.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_0.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
                 else
@@ -210,13 +210,13 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                                                             , new Size(222, 370), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save((Consts.WallPaper_Path + "thumbnail.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(720, 1200), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bigImg.Save((Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_0.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_0.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
 
@@ -272,13 +272,13 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                                                     , new Size(147, 245), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save((Consts.WallPaper_Path + "thumbnail_launcher.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                     , new Size(480, 800), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bigImg.Save((Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_1.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
                 else
@@ -287,13 +287,13 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                                                             , new Size(222, 370), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save((Consts.WallPaper_Path + "thumbnail_launcher.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(720, 1200), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bigImg.Save((Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_1.jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
             }

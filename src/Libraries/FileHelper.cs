@@ -204,6 +204,17 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		}
 		#endregion
 
+		#region public static string LocalPath(string path)
+		/// <summary>
+		/// The path with this system's directory separator, for code that opens files itself
+		/// (image codecs, the zip library) where backslash paths are not mapped.
+		/// </summary>
+		public static string LocalPath(string path)
+		{
+			return path.Replace('\\', Path.DirectorySeparatorChar);
+		}
+		#endregion
+
 		#region public static bool AddDirectorySecurity()
 		/// <summary>
 		/// Add Security to FileSystem

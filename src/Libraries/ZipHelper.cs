@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Dallera.Product.GalteTiaTheme.Libraries
@@ -13,7 +12,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         {
             try
             {
-                new FastZip().ExtractZip(LocalPath(zipFile), LocalPath(folder), string.Empty);
+                new FastZip().ExtractZip(FileHelper.LocalPath(zipFile), FileHelper.LocalPath(folder), string.Empty);
                 return true;
             }
             catch (Exception ex)
@@ -27,7 +26,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         {
             try
             {
-                new FastZip().CreateZip(LocalPath(zipFile), LocalPath(folder), true, string.Empty);
+                new FastZip().CreateZip(FileHelper.LocalPath(zipFile), FileHelper.LocalPath(folder), true, string.Empty);
                 return true;
             }
             catch (Exception ex)
@@ -35,11 +34,6 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 Log.WriteLog("压缩" + folder + ex.ToString());
                 return false;
             }
-        }
-
-        private static string LocalPath(string path)
-        {
-            return path.Replace('\\', Path.DirectorySeparatorChar);
         }
     }
 }
