@@ -299,6 +299,9 @@ namespace Dallera.Product.GalteTiaTheme
 
                             FileHelper.WriteThemeHistory(xmlLoader.InnerXml);
 
+                            Consts.current_theme.CreateDate = newitem.SelectSingleNode("CreateDate").InnerText;
+                            Consts.current_theme.STORE_PATH = newitem.SelectSingleNode("StorePath").InnerText;
+                            Consts.current_theme.ThemeType = newitem.SelectSingleNode("ThemeType").InnerText;
                             Consts.current_theme.ThemeEditType =  ThemeType.Edit; 
                             this.IntoEditTheme();
                         }

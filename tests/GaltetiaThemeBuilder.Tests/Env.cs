@@ -63,18 +63,22 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         /// <summary>
-        /// Ends the second instances of the program that a test made start, before they read the
-        /// load file, and tells how many there were.
+        /// Ends the second instances of the program that a test made start (children of the test
+        /// process), before they read the load file, and tells how many there were.
         /// </summary>
         public static int KillOtherInstances()
         {
             int count = 0;
+            string self = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
             foreach (string dir in Directory.GetDirectories("/proc"))
             {
                 int pid;
-                if (!int.TryParse(Path.GetFileName(dir), out pid) || pid == System.Diagnostics.Process.GetCurrentProcess().Id) continue;
+                if (!int.TryParse(Path.GetFileName(dir), out pid)) continue;
                 try
                 {
+                    // stat: "pid (name) state ppid ..."; the name may hold spaces.
+                    string stat = File.ReadAllText(dir + "/stat");
+                    if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] != self) continue;
                     if (!File.ReadAllText(dir + "/cmdline").Contains("GaltetiaThemeBuilder.exe")) continue;
                     System.Diagnostics.Process.GetProcessById(pid).Kill();
                     count++;

@@ -21,13 +21,6 @@ namespace GaltetiaThemeBuilder.Tests
             return FileHelper.ReadThemeHistory().SelectNodes("//ThemeItem/StorePath").Cast<XmlNode>().Select(n => n.InnerText).ToArray();
         }
 
-        static void Record(string store, string density)
-        {
-            XmlDocument history = FileHelper.ReadThemeHistory();
-            history.DocumentElement.AppendChild(CommFun.MakeNewItem(history, store, density));
-            FileHelper.WriteThemeHistory(history.InnerXml);
-        }
-
         [Fact]
         public void NewTheme_CopiesStandardPackageRecordsHistoryAndOpensEditor()
         {
@@ -67,14 +60,25 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         [Fact]
-        public void Open_FromRecentListThenFromFolderWhileOpen_HandsSecondThemeToNewInstance()
+        public void Open_FromFolderThenRecentListThenFolderWhileOpen_HandsSecondThemeToNewInstance()
         {
             Env.Reset();
             string first = Env.Theme();
             string second = Env.Theme("XHDPI");
-            Record(first, "HDPI");
             Consts.current_theme = new CurrentTheme();
             frm_main main = Env.MainForm();
+
+            // With an empty history the menu goes straight to the folder browser.
+            Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "BtnOpen"), "CustomClickEvent"), Ui.Folder(first));
+            uc_main_edit edit = (uc_main_edit)Ui.Get<Panel>(main, "panel_main").Controls[0];
+            Control info = Ui.Get<Panel>(edit, "panel_main_edit").Controls[0];
+            Assert.Equal("标准主题", Ui.Get<uc_common_textbox>(info, "txt_name_zh").ChangedText);
+            Assert.Equal(first, Consts.current_theme.STORE_PATH);
+            Assert.Equal(new[] { first }, HistoryPaths());
+            main.Close();
+
+            Consts.current_theme = new CurrentTheme();
+            main = Env.MainForm();
 
             Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "BtnOpen"), "CustomClickEvent"),
                 Ui.On<dialog_open>(d =>
