@@ -180,9 +180,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             //生成bitmap
             using (Bitmap bm = new Bitmap(pbdraw.Width, pbdraw.Height))
             {
-                // DrawToBitmap also paints the child icon controls, which is what puts the icons
+                // DrawControl paints the child icon controls too, which is what puts the icons
                 // into the saved images.
-                pbdraw.DrawToBitmap(bm, new Rectangle(0, 0, pbdraw.Width, pbdraw.Height));
+                DrawControl(pbdraw, bm, new Rectangle(0, 0, pbdraw.Width, pbdraw.Height));
                 // Any ThemeType other than "HDPI" takes the 720x1200 branch. Both branches scale
                 // the same 480x800 capture, and each thumbnail keeps its 3:5 ratio: 147x245 is
                 // 0.30625 of it and 222x370 is 0.3083 of it.
@@ -265,7 +265,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             pbdraw.Refresh();
             using (Bitmap bm = new Bitmap(pbdraw.Width, pbdraw.Height))
             {
-                pbdraw.DrawToBitmap(bm, new Rectangle(0, 0, pbdraw.Width, pbdraw.Height));
+                DrawControl(pbdraw, bm, new Rectangle(0, 0, pbdraw.Width, pbdraw.Height));
                 if (Consts.current_theme.ThemeType == "HDPI")
                 {
                     using (Bitmap bm2 = (Bitmap)imgHelper.DrawNewImage(bm
@@ -295,6 +295,22 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     {
                         bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + "\\assets\\preview\\preview_launcher_1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
+                }
+            }
+        }
+        /// <summary>
+        /// Paints the control and then its visible children, back to front, each at its place.
+        /// Mono's DrawToBitmap paints the control alone, never its children.
+        /// </summary>
+        private void DrawControl(Control control, Bitmap bm, Rectangle bounds)
+        {
+            control.DrawToBitmap(bm, bounds);
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = control.Controls[i];
+                if (child.Visible)
+                {
+                    DrawControl(child, bm, new Rectangle(bounds.X + child.Left, bounds.Y + child.Top, child.Width, child.Height));
                 }
             }
         }

@@ -177,12 +177,22 @@ namespace GaltetiaThemeBuilder.Tests
             string drawable = Path.Combine(store, "res", "drawable-hdpi");
             string previews = Path.Combine(store, "assets", "preview");
             foreach (string file in Directory.GetFiles(previews)) File.Delete(file);
+            // The desktop shows the camera at (15, 539), the drawer the settings first at (23, 60).
+            File.Copy(Env.Image(90, 90, "red.png", Color.Red), Path.Combine(store, "assets", "icons", "com_android_camera.png"), true);
+            File.Copy(Env.Image(90, 90, "lime.png", Color.Lime), Path.Combine(store, "assets", "icons", "com_android_settings.png"), true);
             var preview = Env.Editor<uc_preview_image>("PreviewImage");
 
             Ui.Answer(() => Ui.Call(preview, "radio_auto_Click", preview, EventArgs.Empty), Ui.Reply(DialogResult.Yes));
             Assert.True(Consts.IsAutoMakePreview);
             Assert.Equal(new Size(480, 800), Env.SizeOf(Path.Combine(previews, "preview_launcher_0.jpg")));
             Assert.Equal(new Size(480, 800), Env.SizeOf(Path.Combine(previews, "preview_launcher_1.jpg")));
+            using (var desktop = new Bitmap(Path.Combine(previews, "preview_launcher_0.jpg")))
+            using (var drawer = new Bitmap(Path.Combine(previews, "preview_launcher_1.jpg")))
+            {
+                Color camera = desktop.GetPixel(60, 584), settings = drawer.GetPixel(68, 104);
+                Assert.True(camera.R > 200 && camera.G < 60 && camera.B < 60, camera.ToString());
+                Assert.True(settings.G > 200 && settings.R < 60 && settings.B < 60, settings.ToString());
+            }
             Assert.Equal(new Size(147, 245), Env.SizeOf(Path.Combine(drawable, "thumbnail.jpg")));
             Assert.Equal(new Size(147, 245), Env.SizeOf(Path.Combine(drawable, "thumbnail_launcher.jpg")));
 

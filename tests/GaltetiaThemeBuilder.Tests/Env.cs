@@ -91,13 +91,15 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         /// <summary>
-        /// A blank image of that size, written as the file's extension says.
+        /// A blank image of that size, or one filled with color, written as the file's extension says.
         /// </summary>
-        public static string Image(int width, int height, string name = "image.png")
+        public static string Image(int width, int height, string name = "image.png", System.Drawing.Color? color = null)
         {
             string path = Path.Combine(NewFolder(), name);
             using (var bitmap = new System.Drawing.Bitmap(width, height))
             {
+                if (color != null)
+                    using (var g = System.Drawing.Graphics.FromImage(bitmap)) g.Clear(color.Value);
                 bitmap.Save(path, name.EndsWith(".jpg") ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
             }
             return path;
