@@ -40,7 +40,7 @@ namespace Dallera.Product.GalteTiaTheme
 
             // Overrides the designer size so this panel fills the client area below the title
             // label. panel_install is given the same bounds when installing.
-            this.panel_pack.Size = new System.Drawing.Size(584, 507);
+            this.panel_pack.Size = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height - 35);
             this.panel_pack.Visible = true;
             this.panel_pack.Location = new System.Drawing.Point(0,35);
 
@@ -226,7 +226,7 @@ namespace Dallera.Product.GalteTiaTheme
         void uc_btn_install_MouseUp(object sender, EventArgs e)
         {
             this.panel_pack.Visible = false;
-            this.panel_install.Size = new System.Drawing.Size(584, 507);
+            this.panel_install.Size = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height - 35);
             this.panel_install.Visible = true;
             this.panel_install.Location = new System.Drawing.Point(0, 35);
             this.label1.Text="安装至手机";

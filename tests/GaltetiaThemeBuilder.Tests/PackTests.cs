@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,16 @@ namespace GaltetiaThemeBuilder.Tests
                 }));
         }
 
+        /// <summary>
+        /// Each button lies wholly inside the panel's client area, so the user sees it.
+        /// </summary>
+        static void Inside(Form form, string panel, params string[] buttons)
+        {
+            Rectangle area = Ui.Get<Panel>(form, panel).ClientRectangle;
+            foreach (string button in buttons)
+                Assert.True(area.Contains(Ui.Get<Control>(form, button).Bounds), button + " outside " + panel);
+        }
+
         static string[] Entries(string zip)
         {
             using (var file = new ZipFile(zip))
@@ -78,6 +89,7 @@ namespace GaltetiaThemeBuilder.Tests
             Pack(main, d =>
             {
                 Assert.Equal("打包完成", Label(d, "label2"));
+                Inside(d, "panel_pack", "btn_install", "btn_bbs", "btn_open");
                 Ui.Click(Ui.Get<object>(d, "btn_open"));
                 Ui.Click(Ui.Get<object>(d, "btn_bbs"));
             });
@@ -139,6 +151,7 @@ namespace GaltetiaThemeBuilder.Tests
                         states.Add(state.Text);
                     };
                     install(() => Ui.Click(Ui.Get<object>(d, "btn_install")));
+                    Inside(d, "panel_install", "btn_retry", "btn_question");
                     Environment.SetEnvironmentVariable("ADB_STUB_DEVICE", "emulator-5554");
                     install(() => Ui.Click(Ui.Get<object>(d, "btn_retry")));
                     Environment.SetEnvironmentVariable("ADB_STUB_OS", "galtetia");
