@@ -136,7 +136,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 if (!Runinfo.ToString().Contains("error:"))
                 {
                     //签名
-                    cmd = " -Xmx512m -jar signapk.jar -w testkey.x509.pem testkey.pk8 \"%1.tmp\" \"%1.lwt\"";
+                    cmd = " -Xmx512m -jar signapk.jar testkey.x509.pem testkey.pk8 \"%1.tmp\" \"%1.lwt\"";
                     cmd = cmd.Replace("%1", PackPath);//替换打包的文件名称
                     Runinfo.Append(JavaCmd("Java.exe", cmd));
                     //等待执行完成。

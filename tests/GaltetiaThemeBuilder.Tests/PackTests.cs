@@ -98,7 +98,7 @@ namespace GaltetiaThemeBuilder.Tests
             Assert.False(File.Exists(store + ".tmp"));
             Assert.False(Directory.Exists(Path.Combine(store, "assets", "icons")));
             Assert.Contains("assets/icons.zip", Entries(lwt));
-            Assert.Contains("META-INF/com/android/otacert", Entries(lwt));
+            Assert.Subset(new HashSet<string>(Entries(lwt)), new HashSet<string> { "META-INF/MANIFEST.MF", "META-INF/CERT.SF", "META-INF/CERT.RSA" });
             string decoded = Path.Combine(Env.NewFolder(), "decoded");
             Apktool(lwt, decoded);
             Assert.Contains("com.galtetia.theme", File.ReadAllText(Path.Combine(decoded, "AndroidManifest.xml")));
