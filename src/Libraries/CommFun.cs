@@ -350,8 +350,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         }
 
         /// <summary>
-        /// conSize sets the whole control. The text strip is always 18 pixels high and as wide as
-        /// the control.
+        /// conSize sets the whole control. The text strip is as wide as the control and 22 pixels
+        /// high, a whole line of its font: Mono's Label draws no line that it cannot show whole.
         /// </summary>
         private uc_preview_icon_text GetNewIconItemWithText(string icoName, string Text, Point Location, Size newIcoSize, Size conSize)
         {
@@ -372,7 +372,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             //新生成一个icon item
             uc_preview_icon_text iconitem = new uc_preview_icon_text(
                                             imgHelper.DrawPreviewIcon(icoImage, newIcoSize)
-                                            , Text, new Font("Droid Sans Fallback", 12), new Size(conSize.Width, 18));
+                                            , Text, new Font("Droid Sans Fallback", 12), new Size(conSize.Width, 22));
             //设置以及生成的item图标的大小
             iconitem.Width = conSize.Width;
             iconitem.Height = conSize.Height;

@@ -192,6 +192,9 @@ namespace GaltetiaThemeBuilder.Tests
                 Color camera = desktop.GetPixel(60, 584), settings = drawer.GetPixel(68, 104);
                 Assert.True(camera.R > 200 && camera.G < 60 && camera.B < 60, camera.ToString());
                 Assert.True(settings.G > 200 && settings.R < 60 && settings.B < 60, settings.ToString());
+                // The camera's label, white, below its icon on the black wallpaper.
+                var label = from x in Enumerable.Range(15, 84) from y in Enumerable.Range(641, 24) select desktop.GetPixel(x, y);
+                Assert.Contains(label, c => c.R > 200 && c.G > 200 && c.B > 200);
             }
             Assert.Equal(new Size(147, 245), Env.SizeOf(Path.Combine(drawable, "thumbnail.jpg")));
             Assert.Equal(new Size(147, 245), Env.SizeOf(Path.Combine(drawable, "thumbnail_launcher.jpg")));
