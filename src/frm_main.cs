@@ -291,9 +291,10 @@ namespace Dallera.Product.GalteTiaTheme
                         }
                         else
                         {
-                            // This branch is reached only when the history has no ThemeItem, and
-                            // the theme type is left empty here.
-                            XmlElement newitem = MakeNewItem(xmlLoader, store_path, string.Empty);
+                            // This branch is reached only when the history has no ThemeItem. The
+                            // type is XHDPI when a res subfolder's name contains "xhdpi", else HDPI.
+                            string themetype = Array.Exists(new DirectoryInfo(store_path + "\\res").GetDirectories(), d => d.Name.Contains("xhdpi")) ? "XHDPI" : "HDPI";
+                            XmlElement newitem = MakeNewItem(xmlLoader, store_path, themetype);
                             XmlElement root = xmlLoader.DocumentElement;
                             root.AppendChild(newitem);
 

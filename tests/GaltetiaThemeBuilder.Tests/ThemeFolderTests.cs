@@ -75,6 +75,8 @@ namespace GaltetiaThemeBuilder.Tests
             Assert.Equal("标准主题", Ui.Get<uc_common_textbox>(info, "txt_name_zh").ChangedText);
             Assert.Equal(first, Consts.current_theme.STORE_PATH);
             Assert.Equal(new[] { first }, HistoryPaths());
+            Assert.Equal("HDPI", FileHelper.ReadThemeHistory().SelectSingleNode("//ThemeItem/ThemeType").InnerText);
+            Assert.Equal("HDPI", Consts.current_theme.ThemeType);
             main.Close();
 
             Consts.current_theme = new CurrentTheme();
