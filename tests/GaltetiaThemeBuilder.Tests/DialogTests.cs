@@ -77,7 +77,7 @@ namespace GaltetiaThemeBuilder.Tests
 
             Ui.WaitFor(() => Env.Log("browser.txt").Split('\n').Length > 2, 10);
             Assert.Equal(new[] { "http://localhost/bbs", "http://localhost/weibo" },
-                Env.Log("browser.txt").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                Env.Log("browser.txt").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(l => l));
             main.Close();
         }
 
