@@ -205,19 +205,7 @@ namespace Dallera.Product.GalteTiaTheme
                 
                 
 
-                // The default is HDPI. Any res subfolder whose name contains "xhdpi" switches it
-                // to XHDPI, and "drawable-xxhdpi" matches as well.
-                string hdpikind = "HDPI";
-                DirectoryInfo pathinfo = new DirectoryInfo(dicName + "\\res");
-                DirectoryInfo[] Dpidpath = pathinfo.GetDirectories();
-                foreach (DirectoryInfo s in Dpidpath)
-                {
-                    if (s.Name.Contains("xhdpi"))
-                    {
-                        hdpikind = "XHDPI";
-                        break;
-                    }
-                }
+                string hdpikind = CommFun.ThemeTypeOf(dicName);
 
                 XmlDocument oldDoc = FileHelper.ReadThemeHistory();
                 // The item is created from oldDoc so it can be appended to that document. It is

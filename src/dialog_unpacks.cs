@@ -77,20 +77,8 @@ namespace Dallera.Product.GalteTiaTheme
                 return;
             }
 
-            String str_theme_size = "HDPI";
             String themepath = this.str_unpack_path;
-            // XHDPI when any res subfolder name contains "xhdpi" (which also matches "xxhdpi");
-            // otherwise HDPI.
-            DirectoryInfo dir = new DirectoryInfo(themepath + @"\res");
-            DirectoryInfo[] dirs = dir.GetDirectories();
-            foreach (DirectoryInfo d in dirs)
-            {
-                if (d.Name.Contains("xhdpi"))
-                {
-                    str_theme_size = "XHDPI";
-                    break;
-                }
-            }
+            String str_theme_size = CommFun.ThemeTypeOf(themepath);
 
             XmlDocument xmldoc = FileHelper.ReadThemeHistory();
             // MakeNewItem loads strings.xml and sets Consts.current_theme even when the new item

@@ -291,10 +291,8 @@ namespace Dallera.Product.GalteTiaTheme
                         }
                         else
                         {
-                            // This branch is reached only when the history has no ThemeItem. The
-                            // type is XHDPI when a res subfolder's name contains "xhdpi", else HDPI.
-                            string themetype = Array.Exists(new DirectoryInfo(store_path + "\\res").GetDirectories(), d => d.Name.Contains("xhdpi")) ? "XHDPI" : "HDPI";
-                            XmlElement newitem = MakeNewItem(xmlLoader, store_path, themetype);
+                            // This branch is reached only when the history has no ThemeItem.
+                            XmlElement newitem = MakeNewItem(xmlLoader, store_path, CommFun.ThemeTypeOf(store_path));
                             XmlElement root = xmlLoader.DocumentElement;
                             root.AppendChild(newitem);
 
@@ -344,19 +342,7 @@ namespace Dallera.Product.GalteTiaTheme
                 return;
             }
 
-            string themetype = "HDPI";
-            // The resolution is XHDPI when any folder under res has a name containing "xhdpi",
-            // otherwise HDPI. Because the test uses Contains, "xxhdpi" also yields XHDPI. The res
-            // folder must exist, or GetDirectories throws.
-            DirectoryInfo[] dirs = new DirectoryInfo(store_path + "\\res").GetDirectories();
-            foreach (DirectoryInfo dir in dirs)
-            {
-                if (dir.Name.Contains("xhdpi"))
-                {
-                    themetype =  "XHDPI";
-                    break;
-                }
-            }
+            string themetype = CommFun.ThemeTypeOf(store_path);
 
             XmlDocument xmldoc =  FileHelper.ReadThemeHistory();
             XmlElement newitem = MakeNewItem(xmldoc, store_path, themetype);

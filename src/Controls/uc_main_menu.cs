@@ -101,19 +101,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                         formShowMessage.ShowDialog();
                         return;
                     }
-                    // Density defaults to HDPI. Any res subfolder whose name contains "xhdpi"
-                    // makes it XHDPI, so a name such as drawable-xxhdpi counts too. GetDirectories
-                    // throws if res is absent.
-                    string themeType = "HDPI";
-                    DirectoryInfo[] dirs = new DirectoryInfo(themePath + "\\res").GetDirectories();
-                    foreach (DirectoryInfo di in dirs)
-                    {
-                        if (di.Name.Contains("xhdpi"))
-                        {
-                            themeType = "XHDPI";
-                            break;
-                        }
-                    }
+                    string themeType = Libraries.CommFun.ThemeTypeOf(themePath);
 
                     // The new entry is appended to the loaded history and the whole document is
                     // written back, so earlier items are kept.

@@ -10,6 +10,21 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
     public class CommFun
     {
         /// <summary>
+        /// The theme's resolution: XHDPI when any folder under its res has a name containing
+        /// "xhdpi" (so "xxhdpi" counts too), otherwise HDPI. GetDirectories throws if res is absent.
+        /// </summary>
+        public static string ThemeTypeOf(string themePath)
+        {
+            foreach (DirectoryInfo dir in new DirectoryInfo(themePath + "\\res").GetDirectories())
+            {
+                if (dir.Name.Contains("xhdpi"))
+                {
+                    return "XHDPI";
+                }
+            }
+            return "HDPI";
+        }
+        /// <summary>
         /// Builds the catalog entry but does not attach it to xmldoc, so the caller must append it.
         /// Child order is StorePath, CreateDate, LastEditDate, ThemeType, ThemeName.
         /// </summary>
