@@ -11,7 +11,7 @@ namespace Dallera.Product.GalteTiaTheme
         {
             // Every new history record is appended to the history document, so an empty one is
             // written when there is none yet.
-            if (FileHelper.ReadThemeHistory() == null)
+            if (!System.IO.File.Exists(Consts.GalteTiaThemeHistory))
             {
                 FileHelper.WriteThemeHistory("<ThemeHistory></ThemeHistory>");
             }

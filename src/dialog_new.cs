@@ -151,8 +151,19 @@ namespace Dallera.Product.GalteTiaTheme
 
             DirectoryInfo dir = new DirectoryInfo(Select_Store_Path);
             // The chosen folder must be completely empty: one file or one subfolder stops
-            // creation.
-            if (dir.GetFiles().Length > 0 || dir.GetDirectories().Length > 0)
+            // creation. A folder that may not be listed is reported as restricted.
+            bool notEmpty;
+            try
+            {
+                notEmpty = dir.GetFiles().Length > 0 || dir.GetDirectories().Length > 0;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                dialog_message = new dialog_show_message("该文件夹访问受限制，请检查", true);
+                dialog_message.ShowDialog();
+                return;
+            }
+            if (notEmpty)
             {
                 dialog_message = new dialog_show_message("存储位置内不能有文件或子文件夹", true);
                 dialog_message.ShowDialog();

@@ -12,8 +12,9 @@ namespace Dallera.Product.GalteTiaTheme
     public partial class dialog_open : Form
     {
         /// <summary>
-        /// History is read once, when the dialog is built. It may be null, in which case no recent
-        /// entries are listed. The click handlers re-read the file instead of using this copy.
+        /// History is read once, when the dialog is built; without a history file it is empty and
+        /// no recent entries are listed. The click handlers re-read the file instead of using this
+        /// copy.
         /// </summary>
         private XmlDocument xmldoc = FileHelper.ReadThemeHistory();
         /// <summary>
@@ -215,7 +216,7 @@ namespace Dallera.Product.GalteTiaTheme
                 XmlNodeList nodelist = oldDoc.SelectNodes("//ThemeItem");
 
                 bool isexit = false;
-                string lateditDate = string.Empty;
+                string createDate = string.Empty;
                 // There is no break, so every entry with this path gets the new date.
                 foreach (XmlNode item in nodelist)
                 {
@@ -224,7 +225,7 @@ namespace Dallera.Product.GalteTiaTheme
                         isexit = true;
                         item.SelectSingleNode("LastEditDate").InnerXml = "";
                         item.SelectSingleNode("LastEditDate").AppendChild(oldDoc.CreateCDataSection(DateTime.Now.ToString()));
-                        lateditDate = item.SelectSingleNode("LastEditDate").InnerText;
+                        createDate = item.SelectSingleNode("CreateDate").InnerText;
                     }
                 }
 
@@ -247,7 +248,7 @@ namespace Dallera.Product.GalteTiaTheme
                 if (Consts.current_theme.IsEditingTheme == false)
                 {
                     Consts.current_theme.ThemeEditType = ThemeType.Edit;
-                    Consts.current_theme.CreateDate = lateditDate == string.Empty ? newitem.SelectSingleNode("CreateDate").InnerText : lateditDate ;
+                    Consts.current_theme.CreateDate = createDate == string.Empty ? newitem.SelectSingleNode("CreateDate").InnerText : createDate ;
                     Consts.current_theme.STORE_PATH = newitem.SelectSingleNode("StorePath").InnerText;
                     Consts.current_theme.ThemeType = newitem.SelectSingleNode("ThemeType").InnerText;
                     frm_main formain = (frm_main)this.Owner.Owner;

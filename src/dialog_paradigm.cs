@@ -136,7 +136,7 @@ namespace Dallera.Product.GalteTiaTheme
             XmlDocument xml = new XmlDocument();
             xml.Load(ThemeTempPath + "\\AndroidManifest.xml");
             XmlNode node = xml.SelectSingleNode("//manifest/uses-feature");
-            if (node.Attributes["android:name"].Value.IndexOf("galtetia") < 0)
+            if (node == null || node.Attributes["android:name"] == null || node.Attributes["android:name"].Value.IndexOf("galtetia") < 0)
             {
                 dialog_show_message d = new dialog_show_message("主题包不是乐蛙的主题", true);
                 d.ShowDialog();

@@ -23,7 +23,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         public String FamilyName
         {
             get { return this.familyName; }
-            set { this.familyName = value; }
+            set
+            {
+                this.familyName = value;
+                this.TextInput.Font = new Font(value, 12);
+            }
         }
        
         private Image bg_left;
@@ -134,6 +138,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     TextureBrush textureBrush = new TextureBrush(bg_left);
                     textureBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                     e.Graphics.FillRectangle(textureBrush, new RectangleF(0, 0, 6, this.draw_height));
+                    textureBrush.Dispose();
                 }
             }
             if (bg_middle != null)
@@ -143,6 +148,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     TextureBrush textureBrush = new TextureBrush(bm_dest);
                     textureBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                     e.Graphics.FillRectangle(textureBrush, new RectangleF(6, 0, panel_bg_middle.Width, this.draw_height));
+                    textureBrush.Dispose();
                 }
             }
         }
@@ -160,6 +166,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     TextureBrush textureBrush = new TextureBrush(bm_dest);
                     textureBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                     e.Graphics.FillRectangle(textureBrush, new RectangleF(0, 0, 6, this.draw_height));
+                    textureBrush.Dispose();
                 }
             }
         }

@@ -185,6 +185,10 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         public void RefreshIcon(Image newImage)
         {
             // Remove the previous box so the panel only ever holds one PictureBox.
+            foreach (Control old in new System.Collections.ArrayList(panel_icon_show.Controls))
+            {
+                old.Dispose();
+            }
             panel_icon_show.Controls.Clear();
             Image image = DealImage(newImage);
             label_name.Text = newImage.Width.ToString() + "*" + newImage.Height.ToString() + "\r\n" + imageName;
@@ -236,12 +240,13 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             }
 
             // Re-encode the result as PNG and load it back, so a new Image object is returned even
-            // when no scaling happened.
+            // when no scaling happened. The stream stays open, as Image.FromStream needs it for the
+            // image's lifetime.
             MemoryStream thumbnail_memory = new MemoryStream();
             image.Save(thumbnail_memory, System.Drawing.Imaging.ImageFormat.Png);
+            if (image != newImage)
+                image.Dispose();
             image = Image.FromStream(thumbnail_memory);
-            thumbnail_memory.Flush();
-            thumbnail_memory.Close();
 
             return image;
         }
@@ -385,15 +390,21 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 }
                 else
                 {
-                    // Copy failures are swallowed. The image is then re-read from the destination,
-                    // so the tile shows whatever file is on disk there.
+                    // A failed copy is reported and the tile is left as it was. Otherwise the image
+                    // is re-read from the destination.
                     try
                     {
                         //直接替代ICON，不作任何提示
 
                         File.Copy(fileinfo.FullName, Consts.Icon_Path + EngName, true);
                     }
-                    catch { }
+                    catch
+                    {
+                        dialog_show_message dialog_message = new dialog_show_message("文件拒绝访问,检查是否正在使用", true);
+                        dialog_message.Owner = FindForm();
+                        dialog_message.ShowDialog();
+                        return;
+                    }
 
                     ShowImage            = imagehelper.ReadImageFile(Consts.Icon_Path + EngName);
                     //刷新界面

@@ -10,6 +10,16 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 components.Dispose();
             }
+            // The child controls are disposed here, on the thread that owns them. Disposing one
+            // takes it out of Controls, so a copy of the list is walked.
+            if (disposing)
+            {
+                foreach (System.Windows.Forms.Control c in new System.Collections.ArrayList(this.Controls))
+                {
+                    c.Dispose();
+                }
+                System.GC.Collect();
+            }
             base.Dispose(disposing);
         }
 

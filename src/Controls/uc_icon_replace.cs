@@ -209,6 +209,10 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         /// </summary>
         public void LoadPageOneIcons()
         {
+            foreach (Control c in new System.Collections.ArrayList(pic_preview_image.Controls))
+            {
+                c.Dispose();
+            }
             pic_preview_image.Controls.Clear();
             // The home page positions are fixed for the 300 px preview. Labelled icons sit at y
             // 326, 76 apart, and the unlabelled row sits at y 438, 60 apart.
@@ -233,8 +237,8 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         /// <param name="pageindex">页的索引</param>
         public void LoadPageDrawerIcons(int pageindex)
         {
-            //先销毁控件
-            foreach (Control c in pic_preview_image.Controls)
+            //先销毁控件；销毁会把控件移出集合，所以遍历它的副本
+            foreach (Control c in new System.Collections.ArrayList(pic_preview_image.Controls))
             {
                 c.Dispose();
             }
@@ -384,12 +388,12 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     // Only pixels whose mask colour is exactly opaque black (ARGB equal to
                     // Color.Black) copy the source. Every other pixel keeps the new bitmap's
                     // initial fully transparent value.
-                    Color MaskPix = MaskImage.GetPixel(i, j);
+                    Color MaskPix = MaskImage.GetPixel(j, i);
 
                     if (MaskPix.ToArgb() == Color.Black.ToArgb())
                     {
-                        Color SourcePix = SourceImage.GetPixel(i, j);
-                        img.SetPixel(i, j, SourcePix);
+                        Color SourcePix = SourceImage.GetPixel(j, i);
+                        img.SetPixel(j, i, SourcePix);
                     }
                 }
             }
@@ -714,6 +718,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
             int item_count_on_line = container_width / item_width;//首先假设容器存在滚动条
 
+            //如果item_count_on_line 等于0，下面的除法和循环会报异常，故屏蔽
+            if (item_count_on_line <= 0)
+            {
+                return;
+            }
 
             int row_count = total_count / item_count_on_line;
 
@@ -737,12 +746,6 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // The leftover width is split over item_count_on_line + 1 gaps and rounded to the
             // nearest integer, e.g. (498 % 120) / 5 = 3.6 gives 4.
             int spacingWidth = Convert.ToInt32((container_width % item_width) / (float)(item_count_on_line + 1));//横间距
-
-            //如果item_count_on_line 等于0，循环的时候会报异常，故屏蔽
-            if (item_count_on_line <= 0)
-            {
-                return;
-            }
 
             //初始top、left
             int top = 6;
@@ -1141,15 +1144,6 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
         private void panel_icon_list_Scroll(object sender, ScrollEventArgs e)
         {
-        }
-
-        ~uc_icon_replace()
-        {
-            foreach (Control c in this.Controls)
-            {
-                c.Dispose();
-            }
-            GC.Collect();
         }
     }
 }

@@ -173,8 +173,8 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             }
         }
         /// <summary>
-        /// Every switch builds a new editor and clears the panel first, so nothing typed into the
-        /// previous editor carries over.
+        /// Every switch builds a new editor and clears the panel first, releasing the previous
+        /// editor, so nothing typed into it carries over.
         /// </summary>
         private void ChangeTabMenu(string button_name)
         {
@@ -182,7 +182,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 case "ThemePackInfo":
                     config = new uc_baseinfo_config();
-                    panel_main_edit.Controls.Clear();
+                    ClearEditPanel();
                     config.Dock = DockStyle.Fill;
                     panel_main_edit.Controls.Add(config);
                     config.Visible = true;                    
@@ -193,7 +193,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     icon.Height = panel_main_edit.Height;
                     icon.Dock = DockStyle.Fill;
                     icon.Visible = false;
-                    panel_main_edit.Controls.Clear();
+                    ClearEditPanel();
                     panel_main_edit.Controls.Add(icon);
                     icon.Visible = true;
                     break;
@@ -201,7 +201,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     backImg = new uc_phone_backgroundImgae();
                     backImg.Width = panel_main_edit.Width;
                     backImg.Height = panel_main_edit.Height;
-                    panel_main_edit.Controls.Clear();
+                    ClearEditPanel();
                     backImg.Dock = DockStyle.Fill;
                     panel_main_edit.Controls.Add(backImg);
                     backImg.Visible = true;
@@ -210,7 +210,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     preview = new uc_preview_image();
                     preview.Width = panel_main_edit.Width;
                     preview.Height = panel_main_edit.Height;
-                    panel_main_edit.Controls.Clear();
+                    ClearEditPanel();
                     preview.Dock = DockStyle.Fill;
                     panel_main_edit.Controls.Add(preview);
                     preview.Visible = true;
@@ -226,7 +226,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             uc_phone_backgroundImgae backImg = new uc_phone_backgroundImgae();
             backImg.Width = panel_main_edit.Width;
             backImg.Height = panel_main_edit.Height;
-            panel_main_edit.Controls.Clear();
+            ClearEditPanel();
             backImg.Dock = DockStyle.Fill;
             panel_main_edit.Controls.Add(backImg);
             backImg.Visible = true;
@@ -236,10 +236,21 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             uc_preview_image img = new uc_preview_image();
             img.Width = panel_main_edit.Width;
             img.Height = panel_main_edit.Height;
-            panel_main_edit.Controls.Clear();
+            ClearEditPanel();
             img.Dock = DockStyle.Fill;
             panel_main_edit.Controls.Add(img);
             img.Visible = true;
+        }
+        /// <summary>
+        /// Takes the editor shown before out of the panel and releases it.
+        /// </summary>
+        private void ClearEditPanel()
+        {
+            foreach (Control old in new System.Collections.ArrayList(panel_main_edit.Controls))
+            {
+                old.Dispose();
+            }
+            panel_main_edit.Controls.Clear();
         }
         /// <summary>
         /// This assumes Sort grows with vertical position. Items with a larger Sort move by one
@@ -283,14 +294,6 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // of 568 and a button of 99 gives Y = 234. It assumes panel_splitter always holds at
             // least one control.
             panel_splitter.Controls[0].Location = new System.Drawing.Point(panel_splitter.Controls[0].Location.X, (panel_splitter.Height - panel_splitter.Controls[0].Height) / 2);
-        }
-        #endregion
-
-        #region 控件析构
-        ~uc_main_edit() {
-            foreach (Control ctrl in this.Controls)
-                ctrl.Dispose();
-            GC.Collect();
         }
         #endregion
 

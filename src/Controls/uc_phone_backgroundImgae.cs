@@ -94,6 +94,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 if (img.Width != 960 || img.Height != 800)
                 {
                     image_selected = imgHelper.DealImage(img);
+                    img.Dispose();
                     if (pic_Selected_Image.Image != null)
                         pic_Selected_Image.Image.Dispose();
                     this.pic_Selected_Image.Image = image_selected;
@@ -111,12 +112,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 //文件流存储到指定文件夹
                 ImageCodecInfo[] CodecInfo = ImageCodecInfo.GetImageEncoders();//获取所有的图片编码解码类型
                 ImageCodecInfo ImageCodec = null;
-                // This keeps the last encoder whose MIME type matches any of the four, so the
-                // format written depends on the order GetImageEncoders returns. The file name
-                // stays wallpaper.jpg either way.
+                // The JPEG encoder, since the file is wallpaper.jpg and the quality below is a
+                // JPEG setting.
                 foreach (ImageCodecInfo ici in CodecInfo)
                 {
-                    if (ici.MimeType == "image/jpeg" || ici.MimeType == "image/bmp" || ici.MimeType == "image/png" || ici.MimeType == "image/gif")
+                    if (ici.MimeType == "image/jpeg")
                         ImageCodec = ici;
                 }
                 EncoderParameters Ep = new EncoderParameters(1);
@@ -295,6 +295,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 if (img.Width != 960 || img.Height != 800)
                 {
                     image_selected = imgHelper.DealImage(img);
+                    img.Dispose();
                     if (pic_Selected_Image.Image != null)
                         pic_Selected_Image.Image.Dispose();
                     this.pic_Selected_Image.Image = image_selected;
@@ -312,7 +313,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 ImageCodecInfo ImageCodec = null;
                 foreach (ImageCodecInfo ici in CodecInfo)
                 {
-                    if (ici.MimeType == "image/jpeg" || ici.MimeType == "image/bmp" || ici.MimeType == "image/png" || ici.MimeType == "image/gif")
+                    if (ici.MimeType == "image/jpeg")
                         ImageCodec = ici;
                 }
                 EncoderParameters Ep = new EncoderParameters(1);
@@ -332,16 +333,5 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 e.Effect = DragDropEffects.Move;
             }
         }
-
-        #region UserControl的内存回收
-        ~uc_phone_backgroundImgae()
-        {
-            foreach (Control c in this.Controls)
-            {
-                c.Dispose();
-            }
-            GC.Collect();
-        }
-        #endregion
     }
 }

@@ -323,20 +323,21 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             }
         }
 
-        ~uc_preview_image()
-        {
-            foreach (Control control in base.Controls)
-            {
-                control.Dispose();
-            }
-            GC.Collect();
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            // The child controls are disposed here, on the thread that owns them. Disposing one
+            // takes it out of Controls, so a copy of the list is walked.
+            if (disposing)
+            {
+                foreach (Control control in new System.Collections.ArrayList(base.Controls))
+                {
+                    control.Dispose();
+                }
+                GC.Collect();
             }
             base.Dispose(disposing);
         }

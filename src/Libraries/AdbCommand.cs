@@ -50,13 +50,15 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 this.process.Exited += new EventHandler(this.process_Exited);
                 this.process.Start();
                 this.process.StandardInput.AutoFlush = true;
-                var standardOutput = this.process.StandardOutput;
-                // Output comes from one stream only: standard error is read only when standard
+                // Standard error is drained alongside, so adb does not block on it.
+                var standardError = this.process.StandardError.ReadToEndAsync();
+                System.IO.TextReader standardOutput = this.process.StandardOutput;
+                // Output comes from one stream only: standard error is used only when standard
                 // output yields no line at all.
                 string text = standardOutput.ReadLine();
                 if (text == null)
                 {
-                    standardOutput = this.process.StandardError;
+                    standardOutput = new System.IO.StringReader(standardError.Result);
                     text = standardOutput.ReadLine();
                 }
                 // Reads until the chosen stream closes, so this call blocks while adb runs.
@@ -68,9 +70,10 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             }
             catch (Exception ex)
             {
-                // Failures are logged and whatever was read so far is returned, possibly an empty
-                // string.
+                // Failures, such as adb that cannot start, are logged and reach the caller, which
+                // would otherwise wait for an exit that never comes.
                 Log.WriteLog(ex.ToString());
+                throw;
             }
             return stringBuilder.ToString();
         }

@@ -52,25 +52,20 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		/// <param name="filename"></param>
 		public static void WriteFile(string message, string filename)
 		{
-			try
-			{
-				// A filename without a backslash throws here, and the write is skipped silently.
-				string directory = filename.Substring(0, filename.LastIndexOf('\\'));
+			// A failure, such as a bad path or denied access, reaches the caller. The folder is
+			// everything before the last separator of either kind.
+			string directory = filename.Substring(0, filename.LastIndexOfAny(new char[] { '\\', '/' }));
 
-				//check and create folder path
-				if (!Directory.Exists(directory))
-				{
-					Directory.CreateDirectory(directory);
-				}
-
-				StreamWriter writer = new StreamWriter(new FileStream(filename, FileMode.Create));
-				writer.Write(message);
-				writer.Flush();
-				writer.Close();
-			}
-			catch
+			//check and create folder path
+			if (!Directory.Exists(directory))
 			{
+				Directory.CreateDirectory(directory);
 			}
+
+			StreamWriter writer = new StreamWriter(new FileStream(filename, FileMode.Create));
+			writer.Write(message);
+			writer.Flush();
+			writer.Close();
 		}
 		#endregion
 
@@ -98,17 +93,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 
 				StreamReader reader = new StreamReader(new FileStream(filename, FileMode.Open));
 				reader.BaseStream.Seek(0, SeekOrigin.Begin);
-				// read the first line
-				string tmp = reader.ReadLine();
-				// Reading stops at the first empty line, and lines are joined without separators.
-				// For example, "a\nb\n\nc" returns "ab".
-				while (tmp != null && tmp != "")
-				{
-					xml += tmp.ToString();
-
-					// read the next line
-					tmp = reader.ReadLine();
-				}
+				// The whole text, its empty lines and line breaks included.
+				xml = reader.ReadToEnd();
 
 				// close the stream
 				reader.Close();
@@ -130,15 +116,16 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		/// <returns></returns>
 		public static XmlDocument ReadThemeHistory()
 		{
-			// Returns null when there is no history file. A malformed file makes Load throw to the
-			// caller.
+			// Returns an empty history when there is no history file, so that callers can append
+			// to it. A malformed file makes Load throw to the caller.
+			XmlDocument xmlHistory = new XmlDocument();
 			if (File.Exists(Consts.GalteTiaThemeHistory))
 			{
-				XmlDocument xmlHistory = new XmlDocument();
 				xmlHistory.Load(Consts.GalteTiaThemeHistory);
 				return xmlHistory;
 			}
-			return null;
+			xmlHistory.LoadXml("<ThemeHistory></ThemeHistory>");
+			return xmlHistory;
 		}
 		#endregion
 

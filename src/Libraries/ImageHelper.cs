@@ -59,7 +59,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     newImage = DrawNewImage(image, new Size(newWidth, STD_HEIGHT), new Point(0, 0), new Size(width, height));
                     newWidth = Convert.ToInt32(newImage.Height * ((float)STD_WIDTH / (float)STD_HEIGHT));
                     Size newsize = new Size(newWidth, newImage.Height);
+                    Image scaled = newImage;
                     newImage = DrawNewImage(newImage, newsize, new Point((newImage.Width - newWidth) / 2, 0), newsize);
+                    scaled.Dispose();
                 }
                 else//先按宽度缩放，然后按高度裁剪
                 {
@@ -69,7 +71,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     newImage = DrawNewImage(image, new Size(STD_WIDTH, newHeight), new Point(0, 0), new Size(width, height));
                     newHeight = Convert.ToInt32(newImage.Width * ((float)STD_HEIGHT / (float)STD_WIDTH));
                     Size newsize = new Size(newImage.Width, newHeight);
+                    Image scaled = newImage;
                     newImage = DrawNewImage(newImage, newsize, new Point(0, (newImage.Height - newHeight) / 2), newsize);
+                    scaled.Dispose();
                 }
             }
             return newImage;
@@ -211,7 +215,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     newImage = DrawNewImage(image, new Size(tempWidth, newHeight), new Point(0, 0), new Size(width, height));
                     tempWidth = Convert.ToInt32(newImage.Height * ((float)newWidth / (float)newHeight));
                     Size newsize = new Size(tempWidth, newImage.Height);
+                    Image scaled = newImage;
                     newImage = DrawNewImage(newImage, newsize, new Point((newImage.Width - tempWidth) / 2, 0), newsize);
+                    scaled.Dispose();
                 }
                 else//先按宽度缩放，然后按高度裁剪
                 {
@@ -220,7 +226,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     newImage = DrawNewImage(image, new Size(newWidth, tempHeight), new Point(0, 0), new Size(width, height));
                     tempHeight = Convert.ToInt32(newImage.Width * ((float)newHeight / (float)newWidth));
                     Size newsize = new Size(newImage.Width, tempHeight);
+                    Image scaled = newImage;
                     newImage = DrawNewImage(newImage, newsize, new Point(0, (newImage.Height - tempHeight) / 2), newsize);
+                    scaled.Dispose();
                 }
             }
             return newImage;
@@ -239,21 +247,19 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             try
             {
                 Image newImage = null;
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    Image tempImage = null;
-                    // The whole icon is scaled to 56x56 without keeping its aspect ratio.
-                    tempImage = this.DrawNewImage(icon, new Size(56, 56), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
-                    // PNG is used so the transparent background survives the round trip through
-                    // the stream.
-                    tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    newImage = Image.FromStream(ms);
-                    ms.Flush();
-                    ms.Close();
-                    // The input icon is disposed here, so the caller must not use it after this
-                    // call. If an earlier step throws, it is not disposed and null is returned.
-                    icon.Dispose();
-                }
+                // Image.FromStream needs its stream open for the image's lifetime, so ms is not
+                // closed here.
+                MemoryStream ms = new MemoryStream();
+                Image tempImage = null;
+                // The whole icon is scaled to 56x56 without keeping its aspect ratio.
+                tempImage = this.DrawNewImage(icon, new Size(56, 56), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                // PNG is used so the transparent background survives the round trip through
+                // the stream.
+                tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                newImage = Image.FromStream(ms);
+                // The input icon is disposed here, so the caller must not use it after this
+                // call. If an earlier step throws, it is not disposed and null is returned.
+                icon.Dispose();
                 return newImage;
             }
             catch
@@ -269,18 +275,16 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             try
             {
                 Image newImage = null;
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    Image tempImage = null;
-                    // The icon is stretched to exactly new_width by new_height, with no cropping.
-                    tempImage = this.DrawNewImage(icon, new Size(new_width,new_height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
-                    tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    newImage = Image.FromStream(ms);
-                    ms.Flush();
-                    ms.Close();
-                    // The input icon is disposed, the same as in the 56x56 overload.
-                    icon.Dispose();
-                }
+                // Image.FromStream needs its stream open for the image's lifetime, so ms is not
+                // closed here.
+                MemoryStream ms = new MemoryStream();
+                Image tempImage = null;
+                // The icon is stretched to exactly new_width by new_height, with no cropping.
+                tempImage = this.DrawNewImage(icon, new Size(new_width,new_height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                newImage = Image.FromStream(ms);
+                // The input icon is disposed, the same as in the 56x56 overload.
+                icon.Dispose();
                 return newImage;
             }
             catch
@@ -299,18 +303,16 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             try
             {
                 Image newImage = null;
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    Image tempImage = null;
-                    // The icon is stretched to exactly newSize, with no cropping.
-                    tempImage = this.DrawNewImage(icon, new Size(newSize.Width,newSize.Height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
-                    tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    newImage = Image.FromStream(ms);
-                    ms.Flush();
-                    ms.Close();
-                    // The input icon is disposed, the same as in the 56x56 overload.
-                    icon.Dispose();
-                }
+                // Image.FromStream needs its stream open for the image's lifetime, so ms is not
+                // closed here.
+                MemoryStream ms = new MemoryStream();
+                Image tempImage = null;
+                // The icon is stretched to exactly newSize, with no cropping.
+                tempImage = this.DrawNewImage(icon, new Size(newSize.Width,newSize.Height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                newImage = Image.FromStream(ms);
+                // The input icon is disposed, the same as in the 56x56 overload.
+                icon.Dispose();
                 return newImage;
             }
             catch

@@ -23,7 +23,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         public string JavaCmd(string filename,string cmd)
         {
             string r;
-            StreamReader reader;
+            TextReader reader;
             string line;
             try
             {
@@ -36,13 +36,16 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 
                 p.Start();
                 p.StandardInput.AutoFlush = true;
+                // Standard error is drained alongside, so a tool that writes much of it does not
+                // block before standard output ends.
+                System.Threading.Tasks.Task<string> errors = p.StandardError.ReadToEndAsync();
                 reader = p.StandardOutput;
-                // Standard error is read only when standard output ends without a single line, so
+                // Standard error is used only when standard output ends without a single line, so
                 // the returned text is one stream or the other, never both.
                 line = reader.ReadLine();
                 if (line == null)
                 {
-                    reader = p.StandardError;
+                    reader = new StringReader(errors.Result);
                     line = reader.ReadLine();
                 }
                 while (line != null)

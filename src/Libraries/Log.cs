@@ -16,8 +16,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     Directory.CreateDirectory(Consts.LogFilePath);
                 }
                 var streamWriter = File.AppendText(Consts.LogFileName);
-                // The hh format is a 12-hour clock with no AM/PM marker, so 3 PM is written as 03.
-                streamWriter.WriteLine(DateTime.Now.ToString("yy-MM-dd hh:mm:ss") + "  ##########  " + message);
+                // The HH format is a 24-hour clock, so 3 PM is written as 15.
+                streamWriter.WriteLine(DateTime.Now.ToString("yy-MM-dd HH:mm:ss") + "  ##########  " + message);
                 streamWriter.Flush();
                 streamWriter.Close();
             }

@@ -53,7 +53,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			Point point8 = new Point(nRight - round, nBottom + 1);
             
 			Pen pen = new Pen(lineColor);
-			// Only the four sides are dashed. The corner diagonals use fresh solid pens.
+			// Only the four sides are dashed. The corner diagonals are drawn solid with the same pen.
 			pen.DashStyle = DashStyle.Dash;
             
 			//Paint borders
@@ -69,18 +69,20 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			currentGraphicObject.DrawLine(pen, 
 				point4.X, point4.Y, 
 				point6.X, point6.Y);
-			currentGraphicObject.DrawLine(new Pen(lineColor), 
+			pen.DashStyle = DashStyle.Solid;
+			currentGraphicObject.DrawLine(pen, 
 				point1.X, point1.Y, 
 				point3.X, point3.Y);
-			currentGraphicObject.DrawLine(new Pen(lineColor), 
+			currentGraphicObject.DrawLine(pen, 
 				point2.X, point2.Y, 
 				point4.X, point4.Y);
-			currentGraphicObject.DrawLine(new Pen(lineColor), 
+			currentGraphicObject.DrawLine(pen, 
 				point5.X, point5.Y, 
 				point7.X, point7.Y);
-			currentGraphicObject.DrawLine(new Pen(lineColor), 
+			currentGraphicObject.DrawLine(pen, 
 				point6.X, point6.Y, 
 				point8.X, point8.Y);
+			pen.Dispose();
 		}
 		
 		public static void DrawRoundRect(Graphics currentGraphicObject,
@@ -135,12 +137,14 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			Point point8 = new Point(nRight - round, nBottom + 1);
 
 			//Fill...
-			currentGraphicObject.FillPolygon(new SolidBrush(fillColor), new Point[]
+			SolidBrush brush = new SolidBrush(fillColor);
+			currentGraphicObject.FillPolygon(brush, new Point[]
 			                                                            	{ 
 			                                                            		point1, point3, point5, 
 			                                                            		point7, point8, point6, point4, point2
 			                                                            	}
 				);
+			brush.Dispose();
 		}
 		
 		public static void FillRoundRect(Graphics currentGraphicObject,

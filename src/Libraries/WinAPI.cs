@@ -22,7 +22,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		public static extern bool ReleaseCapture();
 
 		[DllImport("user32.dll")]
-		public static extern System.IntPtr GetWindow();
+		public static extern System.IntPtr GetWindow(System.IntPtr hWnd, uint uCmd);
 
 		// it defines the color as transparent color
 		//The value of LWA_COLORKEY is 0x00000001

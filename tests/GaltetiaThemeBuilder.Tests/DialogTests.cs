@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,14 +43,22 @@ namespace GaltetiaThemeBuilder.Tests
         }
 
         [Fact]
-        public void Examples_CopiedToCacheAndOpenedInEditor()
+        public void Examples_CopiedToCacheAndOpenedInEditor_RefusesOneWithoutFeature()
         {
             Env.Reset();
+            string plain = Env.Theme();
+            string manifest = Path.Combine(plain, "AndroidManifest.xml");
+            File.WriteAllText(manifest, File.ReadAllText(manifest).Replace("<uses-feature android:name=\"com.galtetia.theme\" />", ""));
+            Consts.current_theme = new CurrentTheme();
+            var texts = new List<string>();
             frm_main main = Env.MainForm();
 
             Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "btn_theme_paradigm"), "CustomClickEvent"),
                 Ui.On<dialog_paradigm>(d =>
                 {
+                    var bad = new uc_theme_history_item(9, "无特性", "", "", "HDPI") { StorePath = plain };
+                    d.Controls.Add(bad);
+                    Ui.Answer(() => Ui.Call(d, "item_MouseUp", Ui.Get<Label>(bad, "label2"), Left), Ui.Message(texts));
                     uc_theme_history_item snow = d.Controls.OfType<uc_theme_history_item>().Single(i => i.ThemeName == "雪景");
                     snow.MouseEvent(Ui.Get<Label>(snow, "label2"), Left);
                 }));
@@ -59,6 +68,7 @@ namespace GaltetiaThemeBuilder.Tests
             Assert.True(File.Exists(Path.Combine(copy, "res", "drawable-xhdpi", "wallpaper.jpg")));
             Assert.Equal("XHDPI", Consts.current_theme.ThemeType);
             Assert.IsType<uc_main_edit>(Ui.Get<Panel>(main, "panel_main").Controls[0]);
+            Assert.Equal(new[] { "主题包不是乐蛙的主题" }, texts);
             main.Close();
         }
 

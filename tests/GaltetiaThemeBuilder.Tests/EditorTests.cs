@@ -50,8 +50,10 @@ namespace GaltetiaThemeBuilder.Tests
                 { "PreviewImage", typeof(uc_preview_image) }, { "ThemePackInfo", typeof(uc_baseinfo_config) } };
             foreach (var pair in expected)
             {
+                Control shown = editors.Controls[0];
                 Ui.Call(edit, "menu_Click", items.Single(i => i.Name == pair.Key), EventArgs.Empty);
                 Assert.IsType(pair.Value, editors.Controls[0]);
+                Assert.True(shown.IsDisposed);
             }
 
             Ui.Call(edit, "pic_coll_Click", edit, EventArgs.Empty);

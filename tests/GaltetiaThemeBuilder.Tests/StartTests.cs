@@ -27,7 +27,7 @@ namespace GaltetiaThemeBuilder.Tests
                 Application.Idle -= idle;
                 frm_main main = Application.OpenForms.OfType<frm_main>().Single();
                 Assert.IsType<uc_main_menu>(Ui.Get<Panel>(main, "panel_main").Controls[0]);
-                Assert.NotNull(FileHelper.ReadThemeHistory());
+                Assert.True(File.Exists(Consts.GalteTiaThemeHistory.Replace('\\', '/')));
 
                 Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "BtnSaveAs"), "CustomClickEvent"), Ui.Message(texts));
                 Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "btn_about"), "CustomClickEvent"), Ui.On<dialog_about>(d => { }));

@@ -66,9 +66,10 @@ namespace GaltetiaThemeBuilder.Tests
             string first = Env.Theme();
             string second = Env.Theme("XHDPI");
             Consts.current_theme = new CurrentTheme();
+            File.Delete(Consts.GalteTiaThemeHistory.Replace('\\', '/'));
             frm_main main = Env.MainForm();
 
-            // With an empty history the menu goes straight to the folder browser.
+            // Without a history the menu goes straight to the folder browser.
             Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "BtnOpen"), "CustomClickEvent"), Ui.Folder(first));
             uc_main_edit edit = (uc_main_edit)Ui.Get<Panel>(main, "panel_main").Controls[0];
             Control info = Ui.Get<Panel>(edit, "panel_main_edit").Controls[0];
