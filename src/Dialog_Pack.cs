@@ -350,6 +350,7 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush tBrush = new TextureBrush(oBit);
                 tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                 e.Graphics.FillRectangle(tBrush, new Rectangle(0, 0, this.Width, this.Height));
+                tBrush.Dispose();
             }
         }
         /// <summary>

@@ -37,6 +37,7 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush bgBrush = new TextureBrush(bgImage);
                 bgBrush.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(bgBrush, new Rectangle(0, 0, this.Width, this.Height));
+                bgBrush.Dispose();
             }
 
             #region 对话框设置为圆角
@@ -58,7 +59,11 @@ namespace Dallera.Product.GalteTiaTheme
             Point[] temp = points.ToArray();
             GraphicsPath myPath = new GraphicsPath();
             myPath.AddPolygon(temp);
+            Region oldRegion = frm.Region;
             frm.Region = new Region(myPath);
+            myPath.Dispose();
+            if (oldRegion != null)
+                oldRegion.Dispose();
             #endregion
         }
 

@@ -76,6 +76,7 @@ namespace Dallera.Product.GalteTiaTheme
                 Select_Store_Path = dlg.SelectedPath;
                 ((TextBox)pic_bg_txtbox.Controls[0]).Text = Select_Store_Path;
             }
+            dlg.Dispose();
         }
 
         #region private function
@@ -136,6 +137,7 @@ namespace Dallera.Product.GalteTiaTheme
                 Select_Store_Path = dlg.SelectedPath;
                 ((TextBox)pic_bg_txtbox.Controls[0]).Text = Select_Store_Path;
             }
+            dlg.Dispose();
         }
 
         private void uc_btn_create_Click(object sender, EventArgs e)
@@ -262,13 +264,18 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush bg_b = new TextureBrush(backgroundbitmap);
                 bg_b.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(bg_b, new Rectangle(0, 0, this.Width, this.Height));
+                bg_b.Dispose();
             }
 
             // The title is centred on an assumed 48 px text width. For example, a width of 584
             // gives x = (584 - 48) / 2 = 268.
-            e.Graphics.DrawString("新建主题", new Font(Libraries.Consts.FontFamilyName, 9), new SolidBrush(Color.Black), (this.Width - 48) / 2, 10);
+            using (Font font = new Font(Libraries.Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("新建主题", font, textBrush, (this.Width - 48) / 2, 10);
 
-            e.Graphics.DrawString("选择存储位置", new Font(Libraries.Consts.FontFamilyName, 9), new SolidBrush(Color.FromArgb(255, 162, 162, 162)), 117, 408);
+            using (Font font = new Font(Libraries.Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.FromArgb(255, 162, 162, 162)))
+                e.Graphics.DrawString("选择存储位置", font, textBrush, 117, 408);
             
             String text = Libraries.Consts.HDPIDescription;
             // Each '$'-separated part is drawn as its own line, 18 px below the previous one. The
@@ -279,7 +286,9 @@ namespace Dallera.Product.GalteTiaTheme
             foreach (String data in datasTemp)
             {
                 y = y + 18;
-                e.Graphics.DrawString(data, new Font(Libraries.Consts.FontFamilyName, 10), new SolidBrush(Color.FromArgb(255, 162, 162, 162)), x, y);
+                using (Font font = new Font(Libraries.Consts.FontFamilyName, 10))
+                using (SolidBrush textBrush = new SolidBrush(Color.FromArgb(255, 162, 162, 162)))
+                    e.Graphics.DrawString(data, font, textBrush, x, y);
             }
 
             String text2 = Libraries.Consts.XHDPIDescirption;
@@ -290,7 +299,9 @@ namespace Dallera.Product.GalteTiaTheme
             foreach (String data in datasTemp2)
             {
                 y = y + 18;
-                e.Graphics.DrawString(data, new Font(Libraries.Consts.FontFamilyName, 10), new SolidBrush(Color.FromArgb(255, 162, 162, 162)), x, y);
+                using (Font font = new Font(Libraries.Consts.FontFamilyName, 10))
+                using (SolidBrush textBrush = new SolidBrush(Color.FromArgb(255, 162, 162, 162)))
+                    e.Graphics.DrawString(data, font, textBrush, x, y);
             }
            
         }

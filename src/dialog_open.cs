@@ -288,9 +288,12 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush brush = new TextureBrush(bitmap);
                 brush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                 e.Graphics.FillRectangle(brush, new Rectangle(0, 0, this.Width, this.Height));
+                brush.Dispose();
             }
             // The title is centred for a width of about 48 pixels: a width of 584 gives x = 268.
-            e.Graphics.DrawString("打开主题",new Font(Consts.FontFamilyName, 9), new SolidBrush(Color.Black), (this.Width-48)/2, 10);
+            using (Font font = new Font(Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("打开主题", font, textBrush, (this.Width-48)/2, 10);
         }
 
         private void timer_control_show_Tick(object sender, EventArgs e)

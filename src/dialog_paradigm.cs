@@ -48,10 +48,13 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush bgBrush = new TextureBrush(bgImage);
                 bgBrush.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(bgBrush, new Rectangle(0, 0, this.Width, this.Height));
+                bgBrush.Dispose();
             }
             // The title is centred assuming it is about 48 px wide. For the 584 px wide form, x =
             // (584 - 48) / 2 = 268. The division is done on integers before the float cast.
-            e.Graphics.DrawString("主题范例", new Font(Consts.FontFamilyName, 9), new SolidBrush(Color.Black), (float)((this.Width - 48) / 2), 10);
+            using (Font font = new Font(Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("主题范例", font, textBrush, (float)((this.Width - 48) / 2), 10);
         }
 
         private void timer_control_show_Tick(object sender, EventArgs e)

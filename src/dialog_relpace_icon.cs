@@ -205,9 +205,14 @@ namespace Dallera.Product.GalteTiaTheme
             }
             catch
             {
+                // A failed delete is reported and ends as a cancel.
+                dialog_show_message dialog = new dialog_show_message("文件拒绝访问,检查是否正在使用", true);
+                dialog.Owner = this.FindForm();
+                dialog.ShowDialog();
+                DialogResult = DialogResult.Cancel;
+                return;
             }
-            // No marks a deletion, as distinct from Cancel. It is returned even when the delete
-            // failed silently.
+            // No marks a deletion, as distinct from Cancel.
             DialogResult = DialogResult.No;
             this.Close();
         }
@@ -301,17 +306,25 @@ namespace Dallera.Product.GalteTiaTheme
         {
             if (!string.IsNullOrEmpty(replace_icon_path))
             {
-                // The result is set before the copy, so it stays OK even if the copy throws and
-                // the error is swallowed.
+                // The result is set before the copy. A failed copy is reported and ends as a
+                // cancel.
                 DialogResult = DialogResult.OK;
                 try
                 {
-                    // The copy overwrites any existing replacement with the file's bytes
-                    // unchanged.
-                    System.IO.File.Copy(replace_icon_path, Image_path + replaced_icon_name, true);
+                    // A PNG overwrites any existing replacement with the file's bytes unchanged.
+                    // A JPG is saved as PNG, the format the icon's name gives.
+                    if (new System.IO.FileInfo(replace_icon_path).Extension.ToLower() == ".png")
+                        System.IO.File.Copy(replace_icon_path, Image_path + replaced_icon_name, true);
+                    else
+                        using (Image icon = imgHelper.ReadImageFile(replace_icon_path))
+                            icon.Save(FileHelper.LocalPath(Image_path + replaced_icon_name), System.Drawing.Imaging.ImageFormat.Png);
                 }
                 catch
                 {
+                    DialogResult = DialogResult.Cancel;
+                    dialog_show_message dialog = new dialog_show_message("文件拒绝访问,检查是否正在使用", true);
+                    dialog.Owner = this.FindForm();
+                    dialog.ShowDialog();
                 }
             }
             else
@@ -363,9 +376,12 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush brush = new TextureBrush(bmp);
                 brush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                 e.Graphics.FillRectangle(brush, new Rectangle(0, 0, this.Width, this.Height));
+                brush.Dispose();
             }
             // The title is placed at (Width - 48) / 2. For a 600-wide form that is x 276.
-            e.Graphics.DrawString("替换资源", new Font(Consts.FontFamilyName, 9), new SolidBrush(Color.Black), (this.Width - 48) / 2, 6);
+            using (Font font = new Font(Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("替换资源", font, textBrush, (this.Width - 48) / 2, 6);
         }
 
         private void timer_show_Tick(object sender, EventArgs e)

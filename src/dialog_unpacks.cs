@@ -74,6 +74,7 @@ namespace Dallera.Product.GalteTiaTheme
             {
                 dialog_show_message dia_message = new dialog_show_message("所解文件不是蓝鲸的主题", true);
                 dia_message.ShowDialog();
+                dia_message.Dispose();
                 return;
             }
 
@@ -259,9 +260,12 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush tBrush = new TextureBrush(bp);
                 tBrush.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(tBrush, new Rectangle(0, 0, this.Width, this.Height));
+                tBrush.Dispose();
             }
             // The title is roughly centred, e.g. width 584 gives x = 277.
-            e.Graphics.DrawString("解包", new Font(Consts.FontFamilyName, 9), new SolidBrush(Color.Black), (this.Width - 30) / 2, 10);
+            using (Font font = new Font(Consts.FontFamilyName, 9))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("解包", font, textBrush, (this.Width - 30) / 2, 10);
         }
     }
 }

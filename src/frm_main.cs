@@ -967,6 +967,7 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush br = new TextureBrush(b);
                 br.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(br, new Rectangle(0, 0, panel_menu.Width, panel_menu.Height));
+                br.Dispose();
             }
         }
 
@@ -977,11 +978,15 @@ namespace Dallera.Product.GalteTiaTheme
                 TextureBrush br = new TextureBrush(b);
                 br.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(br, new Rectangle(0, 0, panel_title.Width, panel_title.Height));
+                br.Dispose();
             }
             // Two single pixels in the border colour, at (1,1) and (Width-2,1), soften the top
             // corners of the tiled title.
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 178, 185, 188)), new Rectangle(panel_title.Width-2, 1, 1, 1));
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 178, 185, 188)), new Rectangle(1, 1, 1, 1));
+            using (SolidBrush corner = new SolidBrush(Color.FromArgb(255, 178, 185, 188)))
+            {
+                e.Graphics.FillRectangle(corner, new Rectangle(panel_title.Width-2, 1, 1, 1));
+                e.Graphics.FillRectangle(corner, new Rectangle(1, 1, 1, 1));
+            }
         }
 
         #endregion
@@ -1054,8 +1059,10 @@ namespace Dallera.Product.GalteTiaTheme
                     // WM_NCHITTEST carries the cursor in screen coordinates: X in the low word of
                     // LParam and Y in the high word. For 0x00C80064 that gives X 100 and Y 200.
                     // The point is turned into client coordinates before the edge tests.
-                    Point vPoint = new Point((int)m.LParam & 0xFFFF,
-                    (int)m.LParam >> 16 & 0xFFFF);
+                    // Both words are signed, since a monitor left of or above the primary one has
+                    // negative coordinates.
+                    Point vPoint = new Point((short)((int)m.LParam & 0xFFFF),
+                    (short)((int)m.LParam >> 16 & 0xFFFF));
                     vPoint = PointToClient(vPoint);
                     // There are no resize zones while maximized, so a maximized window keeps its
                     // default hit results.

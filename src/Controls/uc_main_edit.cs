@@ -282,8 +282,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 System.Drawing.TextureBrush toEditBrush = new System.Drawing.TextureBrush(image);
                 toEditBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                 e.Graphics.FillRectangle(toEditBrush, new System.Drawing.Rectangle(0, 0, label1.Width, label1.Height));
+                toEditBrush.Dispose();
             }
-            e.Graphics.DrawString("模块列表", new System.Drawing.Font(Consts.FontFamilyName, 9f), new System.Drawing.SolidBrush(System.Drawing.Color.Black), 70, 10);
+            using (System.Drawing.Font font = new System.Drawing.Font(Consts.FontFamilyName, 9f))
+            using (System.Drawing.SolidBrush textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
+                e.Graphics.DrawString("模块列表", font, textBrush, 70, 10);
         }
         #endregion
 

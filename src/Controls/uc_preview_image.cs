@@ -99,10 +99,13 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 TextureBrush brush = new TextureBrush(bitmap);
                 brush.WrapMode = WrapMode.Tile;
                 e.Graphics.FillRectangle(brush, new Rectangle(0, 0, this.label9.Width, this.label9.Height));
+                brush.Dispose();
             }
             // Text x is (Width - 62) / 2 in integer pixels; at the designed width of 815 that is
             // 376.
-            e.Graphics.DrawString("预览图", new Font(Consts.FontFamilyName, 9f), (Brush)new SolidBrush(Color.Black), (float)((this.label9.Width - 62) / 2), 10f);
+            using (Font font = new Font(Consts.FontFamilyName, 9f))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
+                e.Graphics.DrawString("预览图", font, textBrush, (float)((this.label9.Width - 62) / 2), 10f);
         }
 
         private void uc_preview_image_Load(object sender, EventArgs e)
@@ -178,6 +181,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 FileInfo info = new FileInfo(dialog.FileName);
                 fullName = info.FullName;
             }
+            dialog.Dispose();
             return fullName;
         }
 
@@ -235,8 +239,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
             }
+            im.Dispose();
             // Reread from the stored path so the box shows the saved, resized file rather than the
-            // picked one.
+            // picked one. The image shown before is released.
+            if (this.pic_desktop.Image != null)
+                this.pic_desktop.Image.Dispose();
             this.pic_desktop.Image = this.imagehelper.ReadImageFile(this.DesktopImage);
             Consts.IsUpdatePreview = true;
         }
@@ -270,7 +277,10 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
             }
+            im.Dispose();
             Consts.IsUpdatePreview = true;
+            if (this.pic_drawer.Image != null)
+                this.pic_drawer.Image.Dispose();
             this.pic_drawer.Image = this.imagehelper.ReadImageFile(this.DrawerImage);
         }
 

@@ -80,10 +80,13 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 TextureBrush brush = new TextureBrush(bitmap);
                 brush.WrapMode = System.Drawing.Drawing2D.WrapMode.Tile;
                 e.Graphics.FillRectangle(brush, new Rectangle(0, 0, this.Width, this.Height));
+                brush.Dispose();
             }
             // The number is drawn here over the tiled image, rather than using the label's own
             // Text.
-            e.Graphics.DrawString(this.Num, new Font(Consts.FontFamilyName, 25), new SolidBrush(Color.White), 0, 20);
+            using (Font font = new Font(Consts.FontFamilyName, 25))
+            using (SolidBrush textBrush = new SolidBrush(Color.White))
+                e.Graphics.DrawString(this.Num, font, textBrush, 0, 20);
         }
 
         private void label2_MouseEnter(object sender, EventArgs e)
@@ -125,7 +128,9 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     {
                         brush = new SolidBrush(Color.FromArgb(255, 162, 162, 162));
                     }
-                    e.Graphics.DrawString(str, new Font(Consts.FontFamilyName, 10), brush, y + 2, x);
+                    using (Font font = new Font(Consts.FontFamilyName, 10))
+                        e.Graphics.DrawString(str, font, brush, y + 2, x);
+                    brush.Dispose();
                 }
                 else
                 {
@@ -137,7 +142,9 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     {
                         brush = new SolidBrush(Color.Black);
                     }
-                    e.Graphics.DrawString(str, new Font(Consts.FontFamilyName, 16), brush, y, x);
+                    using (Font font = new Font(Consts.FontFamilyName, 16))
+                        e.Graphics.DrawString(str, font, brush, y, x);
+                    brush.Dispose();
                     x = x + 10;
                 }
                 x = x + 2;

@@ -243,6 +243,10 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             XmlNodeList xnlist = xmldoc.SelectNodes("//Icon");
             // Removing the first page's icons keeps the wallpaper background, so the second
             // preview is drawn over the same wallpaper.
+            foreach (Control icon in new System.Collections.ArrayList(pbdraw.Controls))
+            {
+                icon.Dispose();
+            }
             pbdraw.Controls.Clear();
             int xpos=60;
             int ypos=-92;
@@ -312,6 +316,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                     }
                 }
             }
+            pbdraw.BackgroundImage.Dispose();
+            pbdraw.Dispose();
         }
         /// <summary>
         /// Paints the control and then its visible children, back to front, each at its place.

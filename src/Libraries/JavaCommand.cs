@@ -153,6 +153,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             catch (Exception ex)
             {
                 Log.WriteLog("打包" + ex.ToString());
+                // The caller takes any "error:" in the result for a failed package.
+                Runinfo.Append("error:" + ex.Message);
             }
             return Runinfo.ToString();
         }
