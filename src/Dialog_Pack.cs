@@ -18,7 +18,7 @@ namespace Dallera.Product.GalteTiaTheme
         BackgroundWorker start_adb_service = new BackgroundWorker(); 
         JavaCommand javacmd = new JavaCommand();
         AdbCommand adbcmd = new AdbCommand();
-        int i = 10;
+        int pack_time = 10;
         private bool IsPackFinished = false;
         ImageHelper imgHelper = new ImageHelper();
         public dialog_pack()
@@ -144,10 +144,10 @@ namespace Dallera.Product.GalteTiaTheme
 
         private void timer_pack_process_Tick(object sender, EventArgs e)
         {
-            // i starts at 10 and gains 10 per tick, so this fires on the 120th tick. The designer
-            // sets no Interval, so the default 100 ms applies and packing times out after about 12
-            // seconds.
-            if (i >= 1200)
+            // pack_time starts at 10 and gains 10 per tick, so this fires on the 120th tick. The
+            // designer sets no Interval, so the default 100 ms applies and packing times out after
+            // about 12 seconds.
+            if (pack_time >= 1200)
             {//超时取消
                 IsPackFinished = true;
                 pack_worker.CancelAsync();
@@ -187,7 +187,7 @@ namespace Dallera.Product.GalteTiaTheme
             {
                 this.label2.Text = "正在打包...";
             }
-            i = i + 10;
+            pack_time = pack_time + 10;
         }
         /// <summary>
         /// 到论坛上发表

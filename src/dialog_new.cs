@@ -52,7 +52,7 @@ namespace Dallera.Product.GalteTiaTheme
             // A single click on the read-only box opens the folder browser. The box must stay
             // Controls[0] of pic_bg_txtbox, because both folder handlers cast that index to
             // TextBox.
-            txt.Click += new System.EventHandler(txt_store_path_DoubleClick);
+            txt.Click += new System.EventHandler(txt_store_path_Click);
             pic_bg_txtbox.Controls.Add(txt);
 
             uc_btn_create.NormalImage = (Image)Libraries.Consts.rmManager.GetObject("bt_newopen_normal");
@@ -67,7 +67,7 @@ namespace Dallera.Product.GalteTiaTheme
            
         }
 
-        private void txt_store_path_DoubleClick(object sender, System.EventArgs e)
+        private void txt_store_path_Click(object sender, System.EventArgs e)
         {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = "选择新建主题的存储位置";

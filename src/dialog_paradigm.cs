@@ -117,11 +117,11 @@ namespace Dallera.Product.GalteTiaTheme
             }
             // The fixed seed 100 makes every click walk the same number sequence. The loop moves
             // on until it finds a folder name not already used in the cache folder.
-            Random temp = new Random(100);
-            string destDir = Consts.ExamplesTempPath + "\\" + temp.Next().ToString();
+            Random random = new Random(100);
+            string destDir = Consts.ExamplesTempPath + "\\" + random.Next().ToString();
             while (Directory.Exists(destDir))
             {
-                destDir = Consts.ExamplesTempPath + "\\" + temp.Next().ToString();
+                destDir = Consts.ExamplesTempPath + "\\" + random.Next().ToString();
             }
             Directory.CreateDirectory(destDir);
             FileHelper.CopyFiles(item.StorePath, destDir);

@@ -409,16 +409,16 @@ namespace Dallera.Product.GalteTiaTheme
             string ldateNow = DateTime.Now.ToString();
 
             XmlElement item = xmldoc.CreateElement("ThemeItem");
-            XmlElement sp = xmldoc.CreateElement("CreateDate");
-            sp.AppendChild(xmldoc.CreateCDataSection(cdateNow));
-            XmlElement cd = xmldoc.CreateElement("StorePath");
-            cd.AppendChild(xmldoc.CreateCDataSection(store_path));
-            XmlElement ld = xmldoc.CreateElement("LastEditDate");
-            ld.AppendChild(xmldoc.CreateCDataSection(ldateNow));
-            XmlElement tt = xmldoc.CreateElement("ThemeType");
-            tt.AppendChild(xmldoc.CreateCDataSection(themetype));
+            XmlElement xeCreateDate = xmldoc.CreateElement("CreateDate");
+            xeCreateDate.AppendChild(xmldoc.CreateCDataSection(cdateNow));
+            XmlElement xePath = xmldoc.CreateElement("StorePath");
+            xePath.AppendChild(xmldoc.CreateCDataSection(store_path));
+            XmlElement xeEditDate = xmldoc.CreateElement("LastEditDate");
+            xeEditDate.AppendChild(xmldoc.CreateCDataSection(ldateNow));
+            XmlElement xeThemeType = xmldoc.CreateElement("ThemeType");
+            xeThemeType.AppendChild(xmldoc.CreateCDataSection(themetype));
 
-            XmlElement cd18 = xmldoc.CreateElement("ThemeName");
+            XmlElement xeName = xmldoc.CreateElement("ThemeName");
             string strXmlPath = store_path + "\\res\\values-zh-rCN\\strings.xml";
             XmlDocument xmlStrLoader = new XmlDocument();
             xmlStrLoader.Load(strXmlPath);
@@ -427,16 +427,16 @@ namespace Dallera.Product.GalteTiaTheme
             {
                 if (strnodeObj.Attributes["name"].Value == "theme_name")
                 {
-                    cd18.AppendChild(xmldoc.CreateCDataSection(strnodeObj.InnerText));
+                    xeName.AppendChild(xmldoc.CreateCDataSection(strnodeObj.InnerText));
                     break;
                 }
             }
 
-            item.AppendChild(cd);
-            item.AppendChild(sp);
-            item.AppendChild(ld);
-            item.AppendChild(tt);
-            item.AppendChild(cd18);
+            item.AppendChild(xePath);
+            item.AppendChild(xeCreateDate);
+            item.AppendChild(xeEditDate);
+            item.AppendChild(xeThemeType);
+            item.AppendChild(xeName);
 
             return item;
         }

@@ -250,7 +250,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // Every fourth item starts a new row 93 lower, giving rows at y 38, 131, 224.
             int top = 38;
             int left = -62;
-            int count1 = 0;
+            int count = 0;
 
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -261,7 +261,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
                 if (node_page_index == pageindex.ToString())
                 {
-                    if (count1 > 0 && (count1 % 4) == 0)
+                    if (count > 0 && (count % 4) == 0)
                     {
                         top += 93;//换行
 
@@ -274,10 +274,10 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     }
                     left += 72;
 
-                    count1 += 1;
+                    count += 1;
 
                     // Entries whose Chinese name marks a backing, mask or foreground layer still
-                    // use up a grid slot (count1 and left have already advanced) but add no icon,
+                    // use up a grid slot (count and left have already advanced) but add no icon,
                     // so they leave a gap.
                     if (!zh_cn.Contains("背板") && !zh_cn.Contains("遮罩") && !zh_cn.Contains("前景"))
                     {
@@ -457,7 +457,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 item.Location = new Point(Location.X, Location.Y);
 
                 //绑定双击事件
-                item.CustomClick += new EventHandler(camera_Click);
+                item.CustomClick += new EventHandler(icon_text_Click);
                 item.CustomDoubleClick += new EventHandler(icon_text_DoubleClick);
 
                 return item;
@@ -681,11 +681,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         }
 
         /// <summary>
-        /// camera single click
+        /// 单击带文本的预览图标
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void camera_Click(object sender, EventArgs e)
+        private void icon_text_Click(object sender, EventArgs e)
         {
             PictureBox pic = (PictureBox)sender;
             uc_preview_icon_text pre_item = (uc_preview_icon_text)pic.Parent;
@@ -751,9 +751,9 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             int top = 6;
             // Starting at -item_width and adding width plus spacing before each placement puts the
             // first column at x = spacing. Rows fall at top 6, 168, 330, each 6 + 156 lower.
-            int left1 = -item_width;
+            int left = -item_width;
 
-            int s_left = left1;
+            int s_left = left;
 
             for (int i = 0; i < nodes.Count; i++)
             {
@@ -762,16 +762,16 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 {
                     top += 6 + item_height;//top中，6表示起始坐标离边框距离为6，item_height表示item的高度
 
-                    left1 = s_left;
+                    left = s_left;
                 }
 
                 //如果left大于容器的宽度时，相当图片从左到右贴边。需要让下一行从最左端开始，继续添加循环的图片。
-                if (left1 >= container_width)
+                if (left >= container_width)
                 {
-                    left1 = s_left;
+                    left = s_left;
                 }
 
-                left1 += item_width + spacingWidth;//left=图片的宽度+横间距
+                left += item_width + spacingWidth;//left=图片的宽度+横间距
 
 
 
@@ -781,7 +781,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 string node_page_index = node.Attributes["pageindex"].Value;//第几页标志
 
                 uc_icon_list_item tp = new uc_icon_list_item(imgHelper.ReadImageFile(Image_path + eng_name), zh_cn, eng_name);
-                tp.Location = new Point(left1, top);
+                tp.Location = new Point(left, top);
                 // The grid item name is the file name without extension plus "_" and the page
                 // index, e.g. "com_android_camera.png" on page 1 gives "com_android_camera_1".
                 // Other handlers cut at the last '_' to get the file name back.
@@ -1039,9 +1039,9 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
                 //初始top、left
                 int top = 6;
-                int left1 = -item_width;
+                int left = -item_width;
 
-                int s_left = left1;
+                int s_left = left;
 
                 for (int i = 0; i < total_count; i++)
                 {
@@ -1050,18 +1050,18 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                     {
                         top += 6 + item_height;//top中，6表示起始坐标离边框距离为6，item_height表示item的高度
 
-                        left1 = s_left;
+                        left = s_left;
                     }
 
                     //如果left大于容器的宽度时，相当图片从左到右贴边。需要让下一行从最左端开始，继续添加循环的图片。
-                    if (left1 >= container_width)
+                    if (left >= container_width)
                     {
-                        left1 = s_left;
+                        left = s_left;
                     }
 
-                    left1 += item_width + spacingWidth;//left=图片的宽度+横间距
+                    left += item_width + spacingWidth;//left=图片的宽度+横间距
 
-                    pic_icon_wall.Controls[i].Location = new Point(left1, top);
+                    pic_icon_wall.Controls[i].Location = new Point(left, top);
 
                     Application.DoEvents();
                 }

@@ -59,10 +59,10 @@ namespace Dallera.Product.GalteTiaTheme.Controls
         private void uc_main_edit_Load(object sender, EventArgs e)
         {
             // Theme info is the editor shown first.
-            uc_baseinfo_config thumb = new uc_baseinfo_config();
-            thumb.Dock = DockStyle.Fill;
+            uc_baseinfo_config baseinfo = new uc_baseinfo_config();
+            baseinfo.Dock = DockStyle.Fill;
             panel_main_edit.Controls.Clear();
-            panel_main_edit.Controls.Add(thumb);
+            panel_main_edit.Controls.Add(baseinfo);
             LoadTree();
         }
         System.Drawing.Image TopLevelMenuTreeUnExpend

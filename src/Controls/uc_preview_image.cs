@@ -219,24 +219,24 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             Image im = this.imagehelper.ReadImageFile(NewImage);
             if (Consts.current_theme.ThemeType == "HDPI")
             {
-                using (Bitmap bitmap = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
+                    thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bitmap2 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap2.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
+                    bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
             }
             else
             {
-                using (Bitmap bitmap3 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap3.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
+                    thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bitmap4 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
+                    bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
             }
             im.Dispose();
@@ -257,24 +257,24 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             Image im = this.imagehelper.ReadImageFile(NewImage);
             if (Consts.current_theme.ThemeType == "HDPI")
             {
-                using (Bitmap bitmap = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
+                    thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bitmap2 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(480, 800), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap2.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
+                    bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
             }
             else
             {
-                using (Bitmap bitmap3 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap3.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
+                    thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bitmap4 = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
-                    bitmap4.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
+                    bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
             }
             im.Dispose();

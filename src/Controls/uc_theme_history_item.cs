@@ -105,19 +105,18 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
         private void label2_Paint(object sender, PaintEventArgs e)
         {
-            // Here y is the horizontal offset and x the vertical one. From x = -15, the three
-            // lines land at tops 1, 29 and 47. Lines after the first are indented 2 pixels and
-            // drawn at 10pt instead of 16pt.
+            // From y = -15, the three lines land at tops 1, 29 and 47. Lines after the first are
+            // indented 2 pixels and drawn at 10pt instead of 16pt.
             string[] strs = this.str_theme_content.Split('$');
-            int y = 10;
-            int x = -15;
+            int x = 10;
+            int y = -15;
             SolidBrush brush = null;
             for (int i = 0; i < strs.Length; i++)
             {
                 
                 string str = strs[i];
                 int strlen = str.Length;
-                x = x + 16;
+                y = y + 16;
                 if (i > 0)
                 {
                     if (ismousehover )
@@ -129,7 +128,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                         brush = new SolidBrush(Color.FromArgb(255, 162, 162, 162));
                     }
                     using (Font font = new Font(Consts.FontFamilyName, 10))
-                        e.Graphics.DrawString(str, font, brush, y + 2, x);
+                        e.Graphics.DrawString(str, font, brush, x + 2, y);
                     brush.Dispose();
                 }
                 else
@@ -143,11 +142,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                         brush = new SolidBrush(Color.Black);
                     }
                     using (Font font = new Font(Consts.FontFamilyName, 16))
-                        e.Graphics.DrawString(str, font, brush, y, x);
+                        e.Graphics.DrawString(str, font, brush, x, y);
                     brush.Dispose();
-                    x = x + 10;
+                    y = y + 10;
                 }
-                x = x + 2;
+                y = y + 2;
             }
         }
         #endregion

@@ -46,10 +46,10 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             xeThemeType.AppendChild(xmldoc.CreateCDataSection(themetype));
             XmlElement xeName = xmldoc.CreateElement("ThemeName");
             string strStringsPath = store_path + "\\res\\values-zh-rCN\\strings.xml";
-            XmlDocument xmldoc2 = new XmlDocument();
+            XmlDocument xmlStrings = new XmlDocument();
             // Throws if the theme has no res\values-zh-rCN\strings.xml.
-            xmldoc2.Load(strStringsPath);
-            XmlNodeList xnlist = xmldoc2.SelectNodes("//resources/string");
+            xmlStrings.Load(strStringsPath);
+            XmlNodeList xnlist = xmlStrings.SelectNodes("//resources/string");
             foreach (XmlNode xnode in xnlist)
             {
                 // A string element without a name attribute throws here. If there is no
@@ -204,11 +204,11 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 if (Consts.current_theme.ThemeType == "HDPI")
                 {
                     //输出wallpaper预览图
-                    using (Bitmap bm2 = (Bitmap)imgHelper.DrawNewImage(bm
+                    using (Bitmap thumbnail = (Bitmap)imgHelper.DrawNewImage(bm
                                                     , new Size(147, 245), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     //生成大图
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
@@ -221,11 +221,11 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 else
                 {
                     //输出wallpaper预览图
-                    using (Bitmap bm2 = (Bitmap)imgHelper.DrawNewImage(bm
+                    using (Bitmap thumbnail = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(222, 370), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(720, 1200), new Point(0, 0)
@@ -248,8 +248,8 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 icon.Dispose();
             }
             pbdraw.Controls.Clear();
-            int xpos=60;
-            int ypos=-92;
+            int ypos=60;
+            int xpos=-92;
             int iCount=0;
             foreach(XmlNode xnode in xnlist)
             {
@@ -258,24 +258,24 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 string pageindex = xnode.Attributes["pageindex"].Value;
                 if (pageindex == "2")
                 {
-                    // Only icons with pageindex "2" advance iCount. After every fourth one, xpos
-                    // moves down 140 and ypos resets, so xpos runs 60, 200, 340 and so on.
+                    // Only icons with pageindex "2" advance iCount. After every fourth one, ypos
+                    // moves down 140 and xpos resets, so rows start at y 60, 200, 340 and so on.
                     if (iCount > 0 && (iCount%4)==0)
                     {
-                        xpos += 140;
-                        ypos = -92;
+                        ypos += 140;
+                        xpos = -92;
                     }
-                    if (ypos >= 480)
+                    if (xpos >= 480)
                     {
-                        ypos = -92;
+                        xpos = -92;
                     }
-                    // ypos is passed as the X coordinate and xpos as the Y. Starting at -92 and
-                    // adding 115 puts the four icons of a row at X 23, 138, 253 and 368.
-                    ypos += 115;
+                    // Starting at -92 and adding 115 puts the four icons of a row at X 23, 138, 253
+                    // and 368.
+                    xpos += 115;
                     iCount++;
                     pbdraw.Controls.Add(GetNewIconItemWithText(strName
                                             , strChname
-                                            , new Point(ypos, xpos)
+                                            , new Point(xpos, ypos)
                                             , new Size(82, 82)
                                             , new Size(92, 118)));
                 }
@@ -287,11 +287,11 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 DrawControl(pbdraw, bm, new Rectangle(0, 0, pbdraw.Width, pbdraw.Height));
                 if (Consts.current_theme.ThemeType == "HDPI")
                 {
-                    using (Bitmap bm2 = (Bitmap)imgHelper.DrawNewImage(bm
+                    using (Bitmap thumbnail = (Bitmap)imgHelper.DrawNewImage(bm
                                                     , new Size(147, 245), new Point(0, 0)
                                                     , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                     , new Size(480, 800), new Point(0, 0)
@@ -302,11 +302,11 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
                 }
                 else
                 {
-                    using (Bitmap bm2 = (Bitmap)imgHelper.DrawNewImage(bm
+                    using (Bitmap thumbnail = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(222, 370), new Point(0, 0)
                                                             , new Size(bm.Width, bm.Height)))
                     {
-                        bm2.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     using (Bitmap bigImg = (Bitmap)imgHelper.DrawNewImage(bm
                                                             , new Size(720, 1200), new Point(0, 0)
