@@ -326,12 +326,12 @@ namespace Dallera.Product.GalteTiaTheme
                 this.btn_retry.Visible = true;
                 this.btn_question.Visible = true;
                 install_state.Visible = false;
-                Log.WriteLog(result.ToString());
+                Log.WriteLog(result);
                 // "Failure" is seven characters, so +8 also skips the one character after it. For
                 // "Failure [X]" this leaves "[X]". The length check keeps Substring in range when
                 // the text ends right after the word.
                 int failure_index = result.IndexOf("Failure");
-                string showresult = result.ToString();
+                string showresult = result;
                 if (failure_index >= 0 && failure_index + 8 <= showresult.Length)
                 { showresult = showresult.Substring(failure_index + 8); }
                 showresult = showresult.Replace("\r\n\r\n", "");

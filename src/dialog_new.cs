@@ -219,7 +219,7 @@ namespace Dallera.Product.GalteTiaTheme
 
                 XmlElement backnode = newXmlDoc.DocumentElement;
                 backnode.AppendChild(newNode);
-                Libraries.FileHelper.WriteThemeHistory(newXmlDoc.InnerXml.ToString());
+                Libraries.FileHelper.WriteThemeHistory(newXmlDoc.InnerXml);
 
                 if (isUpdate == false)
                 {

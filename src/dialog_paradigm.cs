@@ -51,10 +51,10 @@ namespace Dallera.Product.GalteTiaTheme
                 bgBrush.Dispose();
             }
             // The title is centred assuming it is about 48 px wide. For the 584 px wide form, x =
-            // (584 - 48) / 2 = 268. The division is done on integers before the float cast.
+            // (584 - 48) / 2 = 268, in whole pixels.
             using (Font font = new Font(Consts.FontFamilyName, 9))
             using (SolidBrush textBrush = new SolidBrush(Color.Black))
-                e.Graphics.DrawString("主题范例", font, textBrush, (float)((this.Width - 48) / 2), 10);
+                e.Graphics.DrawString("主题范例", font, textBrush, (this.Width - 48) / 2, 10);
         }
 
         private void timer_control_show_Tick(object sender, EventArgs e)
@@ -177,7 +177,7 @@ namespace Dallera.Product.GalteTiaTheme
             FileHelper.WriteThemeHistory(doc.InnerXml);
             if (!Consts.current_theme.IsEditingTheme)//如果当前软件不存在正在编辑的主题
             {
-                Consts.current_theme.ThemeEditType = ThemeType.Edit; ;
+                Consts.current_theme.ThemeEditType = ThemeType.Edit;
                 // When an existing entry was refreshed, its new edit date is used in place of the
                 // new item's CreateDate.
                 Consts.current_theme.CreateDate = (_editdate == string.Empty) ? newItem.SelectSingleNode("CreateDate").InnerText : _editdate;

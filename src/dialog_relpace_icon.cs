@@ -162,7 +162,7 @@ namespace Dallera.Product.GalteTiaTheme
             pic_icon_logo.Image = FinalImage;
 
             int x = (panel_show_sel_icon.Width - FinalImage.Width) / 2;
-            int y = (panel_show_sel_icon.Height - FinalImage.Height) / 2; ;
+            int y = (panel_show_sel_icon.Height - FinalImage.Height) / 2;
 
             pic_icon_logo.Location = new Point(x, y);
             panel_show_sel_icon.Controls.Add(pic_icon_logo);
@@ -392,9 +392,6 @@ namespace Dallera.Product.GalteTiaTheme
 
         private void panel_show_sel_icon_Paint(object sender, PaintEventArgs e)
         {
-            Pen p1 = new Pen(new SolidBrush(Color.FromArgb(255, 194, 194, 194)), 2);
-            p1.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-
             // The "？" is drawn 24 px up and left of the centre, at (31, 36) for 111x120. It stays
             // visible only until a preview PictureBox covers it.
             e.Graphics.DrawString("？", new Font("宋体", 48), Brushes.LightGray, new Point(panel_show_sel_icon.Width / 2 - 24, panel_show_sel_icon.Height / 2 - 24));

@@ -58,7 +58,7 @@ namespace Dallera.Product.GalteTiaTheme
         {
             // The return value is discarded and no completion event is handled; the timer learns
             // the unpack is finished by polling javacmd.UnpackState.
-            javacmd.UnPacks(this.ThemeFilePath, this.str_unpack_path).ToString();
+            javacmd.UnPacks(this.ThemeFilePath, this.str_unpack_path);
 
         }
 
@@ -96,7 +96,7 @@ namespace Dallera.Product.GalteTiaTheme
                 {
                     isIncluded = true;
                     node.SelectSingleNode("LastEditDate").InnerXml = "";
-                    node.SelectSingleNode("LastEditDate").AppendChild((XmlNode)xmldoc.CreateCDataSection(DateTime.Now.ToString()));
+                    node.SelectSingleNode("LastEditDate").AppendChild(xmldoc.CreateCDataSection(DateTime.Now.ToString()));
                 }
             }
             //如果还没有编辑过则主题历史记录文档中保留5条记录，超过则删除较旧的记录
@@ -146,13 +146,13 @@ namespace Dallera.Product.GalteTiaTheme
             string lasteditdate = System.DateTime.Now.ToString();
             XmlElement xmlnode = xmldoc.CreateElement("ThemeItem");
             XmlElement xml_createdate = xmldoc.CreateElement("CreateDate");
-            xml_createdate.AppendChild((XmlNode)xmldoc.CreateCDataSection(createdate));
+            xml_createdate.AppendChild(xmldoc.CreateCDataSection(createdate));
             XmlElement xml_storepath = xmldoc.CreateElement("StorePath");
-            xml_storepath.AppendChild((XmlNode)xmldoc.CreateCDataSection(store_path));
+            xml_storepath.AppendChild(xmldoc.CreateCDataSection(store_path));
             XmlElement xml_lasteditdate = xmldoc.CreateElement("LastEditDate");
-            xml_lasteditdate.AppendChild((XmlNode)xmldoc.CreateCDataSection(lasteditdate));
+            xml_lasteditdate.AppendChild(xmldoc.CreateCDataSection(lasteditdate));
             XmlElement xml_themetype = xmldoc.CreateElement("ThemeType");
-            xml_themetype.AppendChild((XmlNode)xmldoc.CreateCDataSection(themetype));
+            xml_themetype.AppendChild(xmldoc.CreateCDataSection(themetype));
             XmlElement xml_themename = xmldoc.CreateElement("ThemeName");
             string str_file_path = store_path + @"\res\values-zh-rCN\strings.xml";
             XmlDocument str_doc = new XmlDocument();
@@ -165,7 +165,7 @@ namespace Dallera.Product.GalteTiaTheme
                 // ThemeName element stays empty.
                 if (node.Attributes["name"].Value == "theme_name")
                 {
-                    xml_themename.AppendChild((XmlNode)xmldoc.CreateCDataSection(node.InnerText));
+                    xml_themename.AppendChild(xmldoc.CreateCDataSection(node.InnerText));
                     break;
                 }
             }

@@ -666,7 +666,7 @@ namespace Dallera.Product.GalteTiaTheme
         private bool ValidateVersionCode()
         {
             bool result = true;
-            string fileAndroidManifest_Path = Consts.current_theme.STORE_PATH.ToString() + "\\AndroidManifest.xml";
+            string fileAndroidManifest_Path = Consts.current_theme.STORE_PATH + "\\AndroidManifest.xml";
             XmlDocument xmlLoader = new XmlDocument();
             if (File.Exists(fileAndroidManifest_Path))
             {
@@ -686,8 +686,8 @@ namespace Dallera.Product.GalteTiaTheme
         /// <returns></returns>
         private bool ValidateConfigInfo()
         {
-            string strXmlPath = Consts.current_theme.STORE_PATH.ToString() + "\\res\\values-zh-rCN\\strings.xml";
-            string strXmlPath_en = Consts.current_theme.STORE_PATH.ToString() + "\\res\\values\\strings.xml";
+            string strXmlPath = Consts.current_theme.STORE_PATH + "\\res\\values-zh-rCN\\strings.xml";
+            string strXmlPath_en = Consts.current_theme.STORE_PATH + "\\res\\values\\strings.xml";
 
             // The result fails when author or theme_name is empty in either the Chinese or the
             // English strings.xml. A missing file or a missing key is not checked and passes.
@@ -742,7 +742,7 @@ namespace Dallera.Product.GalteTiaTheme
         {
             bool result = false;
             string temp_theme_name = string.Empty;
-            string strXmlPath_en = Consts.current_theme.STORE_PATH.ToString() + "\\res\\values\\strings.xml";
+            string strXmlPath_en = Consts.current_theme.STORE_PATH + "\\res\\values\\strings.xml";
             XmlDocument xmlLoader_en = new XmlDocument();
             if (File.Exists(strXmlPath_en))
             {

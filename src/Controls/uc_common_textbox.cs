@@ -119,7 +119,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
 
         private void TextInput_TextChanged(object sender, EventArgs e)
         {
-            this.ChangedText = ((TextBox)sender).Text.ToString();
+            this.ChangedText = ((TextBox)sender).Text;
 
             if (TextChangedEvent != null)
                 TextChangedEvent(sender, e);

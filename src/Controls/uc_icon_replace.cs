@@ -417,7 +417,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 // double-click handlers.
                 uc_preview_icon_text item = new uc_preview_icon_text(imgHelper.DrawPreviewIcon(image), Text);
                 item.Name = icoName;
-                item.Location = new Point(Location.X, Location.Y);
+                item.Location = Location;
 
                 return item;
             }
@@ -454,7 +454,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 // A name without '.' makes Substring(0, -1) throw. The catch then returns null,
                 // like any other failure here, so callers must expect null.
                 item.Name = icoName.Substring(0, icoName.LastIndexOf('.'));
-                item.Location = new Point(Location.X, Location.Y);
+                item.Location = Location;
 
                 //绑定双击事件
                 item.CustomClick += new EventHandler(icon_text_Click);
@@ -546,7 +546,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // Unlike the text variant there is no catch here, so a name without '.' throws into
             // the caller.
             item.Name = icoName.Substring(0, icoName.LastIndexOf('.'));
-            item.Location = new Point(Location.X, Location.Y);
+            item.Location = Location;
 
             //绑定点击、双击事件
             item.CustomClick += new EventHandler(pic_Click);
@@ -993,7 +993,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
                 panel_icon_list.Height = panel_icon_box.Height;
 
                 //图标数量
-                int total_count = pic_icon_wall.Controls.Count; ;
+                int total_count = pic_icon_wall.Controls.Count;
 
                 panel_icon_list.Location = new Point(0, 0);
                 panel_icon_list.VerticalScroll.Value = 0; //把滚动条置顶

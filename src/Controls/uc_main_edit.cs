@@ -169,7 +169,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 // Child items are dispatched by Name, not ID. A Name with no matching case leaves
                 // the main area unchanged.
-                ChangeTabMenu(item.Name.ToString());
+                ChangeTabMenu(item.Name);
             }
         }
         /// <summary>

@@ -133,7 +133,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // (1208 - 1008) / 2 = 100. Below 1008 wide, left goes negative and the row starts past
             // the left edge.
             int left = (this.Width - panel1.Width * 4) / 2;
-            int width = panel1.Width - 0;
+            int width = panel1.Width;
             // With no positive panel width there is nothing to centre, so the panels are placed
             // from the origin.
             if (width <= 0)

@@ -105,7 +105,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             // 376.
             using (Font font = new Font(Consts.FontFamilyName, 9f))
             using (SolidBrush textBrush = new SolidBrush(Color.Black))
-                e.Graphics.DrawString("预览图", font, textBrush, (float)((this.label9.Width - 62) / 2), 10f);
+                e.Graphics.DrawString("预览图", font, textBrush, (this.label9.Width - 62) / 2, 10f);
         }
 
         private void uc_preview_image_Load(object sender, EventArgs e)

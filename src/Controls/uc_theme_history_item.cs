@@ -115,7 +115,6 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             {
                 
                 string str = strs[i];
-                int strlen = str.Length;
                 y = y + 16;
                 if (i > 0)
                 {

@@ -54,7 +54,6 @@ namespace Dallera.Product.GalteTiaTheme.Controls {
 			get { return visible; }
 			set {
 				visible = value;
-				visible = value;
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load(Consts.MainModulePath + "\\Settings\\app_config.xml");
             XmlNode xnode = xmldoc.SelectSingleNode("//BBSLink");
-            return xnode.InnerText.ToString();
+            return xnode.InnerText;
         }
         public static string GetWeiBoLink()
         {
@@ -83,7 +83,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             xmldoc.Load(Consts.MainModulePath + "\\Settings\\app_config.xml");
             // A missing WeiBoLink node makes InnerText throw.
             XmlNode xnode = xmldoc.SelectSingleNode("//WeiBoLink");
-            return xnode.InnerText.ToString();
+            return xnode.InnerText;
         }
         public static void StartHttpLink(string httplink)
         {
@@ -366,7 +366,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             //保存文件名
             iconitem.Name = icoName.Substring(0, icoName.LastIndexOf('.'));
             //在canvas上的位置
-            iconitem.Location = new Point(Location.X, Location.Y);
+            iconitem.Location = Location;
             return iconitem;
         }
 
@@ -401,7 +401,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             //保存文件名
             iconitem.Name = icoName.Substring(0, icoName.LastIndexOf('.'));
             //在canvas上的位置
-            iconitem.Location = new Point(Location.X, Location.Y);
+            iconitem.Location = Location;
             return iconitem;
         }
         private void UnZipIcons()

@@ -94,16 +94,16 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 					XmlNodeList nodeList = xml.SelectNodes("//MenuItem");
 
 					foreach(XmlNode node in nodeList) {
-						string id = node.SelectSingleNode("ID").InnerText.ToString();
-						string parentid = node.SelectSingleNode("ParentID").InnerText.ToString();
-						string name = node.SelectSingleNode("Name").InnerText.ToString();
-						string text = node.SelectSingleNode("Text").InnerText.ToString();
+						string id = node.SelectSingleNode("ID").InnerText;
+						string parentid = node.SelectSingleNode("ParentID").InnerText;
+						string name = node.SelectSingleNode("Name").InnerText;
+						string text = node.SelectSingleNode("Text").InnerText;
 						// Only the exact text "TRUE" counts as true; any other casing gives false.
-						bool visible = (node.SelectSingleNode("Visible").InnerText.ToString() == "TRUE") ? true : false;
-						bool isexpend = (node.SelectSingleNode("ExpendChild").InnerText.ToString() == "TRUE") ? true : false;
+						bool visible = node.SelectSingleNode("Visible").InnerText == "TRUE";
+						bool isexpend = node.SelectSingleNode("ExpendChild").InnerText == "TRUE";
 						// A missing child element or a non-numeric Sort value throws here, so no
 						// list is returned.
-						int isort = Convert.ToInt32(node.SelectSingleNode("Sort").InnerText.ToString());
+						int isort = Convert.ToInt32(node.SelectSingleNode("Sort").InnerText);
 
 						uc_tree_menu_item item = new uc_tree_menu_item(id, parentid, name, visible, isexpend, isort);
 						item.Text = text;
@@ -144,7 +144,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 					xml.Load(path);
 					// ResPath is joined with no separator, so its value must begin with a
 					// backslash.
-					skinpath = MainModulePath + xml.SelectSingleNode("//ResPath").InnerText.ToString();
+					skinpath = MainModulePath + xml.SelectSingleNode("//ResPath").InnerText;
 					return skinpath;
 				}
 				return string.Empty;
@@ -159,7 +159,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 				XmlDocument xml = new XmlDocument();
 
 				xml.Load(MainModulePath + @"\Settings\skin_config.xml");
-				_FontFamilyName = xml.SelectSingleNode("//FontFamilyName").InnerText.ToString();
+				_FontFamilyName = xml.SelectSingleNode("//FontFamilyName").InnerText;
 				return _FontFamilyName;
 			}
 		}
@@ -171,7 +171,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 				XmlDocument xml = new XmlDocument();
 
 				xml.Load(MainModulePath + @"\Settings\hdpi_config.xml");
-				_XHDPIDescirption = xml.SelectSingleNode("//HDPIConfig/XHDPI").InnerText.ToString();
+				_XHDPIDescirption = xml.SelectSingleNode("//HDPIConfig/XHDPI").InnerText;
 				return _XHDPIDescirption;
 			}
 		}
@@ -183,7 +183,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries {
 				XmlDocument xml = new XmlDocument();
 
 				xml.Load(MainModulePath + @"\Settings\hdpi_config.xml");
-				_HDPIDescription = xml.SelectSingleNode("//HDPIConfig/HDPI").InnerText.ToString();
+				_HDPIDescription = xml.SelectSingleNode("//HDPIConfig/HDPI").InnerText;
 				return _HDPIDescription;
 			}
 		}

@@ -138,8 +138,6 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 		/// <returns></returns>
 		public static bool CopyFiles(string sorceDirPath, string destDirPath)
 		{
-			bool succeed = false;
-
 			// The subfolders' FullName comes normalised, so the source path is normalised the same
 			// way before it is cut off them.
 			sorceDirPath = new DirectoryInfo(sorceDirPath).FullName;
@@ -186,8 +184,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			}
 
 			// Any failure surfaces as an exception, so the result is always true when it returns.
-			succeed = true;
-			return succeed;
+			return true;
 		}
 		#endregion
 
@@ -241,10 +238,9 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
 			DirectorySecurity dSecurity = dInfo.GetAccessControl();
 
 			// Add the FileSystemAccessRule to the security settings. 
-			InheritanceFlags InheritFlag = InheritanceFlags.None;
 			// These flags with PropagationFlags.None apply the rule to the folder, its subfolders
 			// and its files.
-			InheritFlag = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+			InheritanceFlags InheritFlag = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
 			FileSystemAccessRule AccRule = new FileSystemAccessRule(Account, Rights, InheritFlag, PropagationFlags.None, AccessControlType.Allow);
 			// Add merges with an existing allow rule for the account. bModified reports whether
 			// the list changed, and SetAccessControl writes it either way.

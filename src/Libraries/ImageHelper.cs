@@ -152,8 +152,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         public Image DrawPreviewImage(Image image)
         {
             // Default preview size is 300x500.
-            Image newImage = this.DrawPreviewImage(image, new Size(300, 500));
-            return newImage;
+            return this.DrawPreviewImage(image, new Size(300, 500));
 
         }
 
@@ -246,17 +245,15 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         {
             try
             {
-                Image newImage = null;
                 // Image.FromStream needs its stream open for the image's lifetime, so ms is not
                 // closed here.
                 MemoryStream ms = new MemoryStream();
-                Image tempImage = null;
                 // The whole icon is scaled to 56x56 without keeping its aspect ratio.
-                tempImage = this.DrawNewImage(icon, new Size(56, 56), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                Image tempImage = this.DrawNewImage(icon, new Size(56, 56), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
                 // PNG is used so the transparent background survives the round trip through
                 // the stream.
                 tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                newImage = Image.FromStream(ms);
+                Image newImage = Image.FromStream(ms);
                 // The input icon is disposed here, so the caller must not use it after this
                 // call. If an earlier step throws, it is not disposed and null is returned.
                 icon.Dispose();
@@ -274,15 +271,13 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         {
             try
             {
-                Image newImage = null;
                 // Image.FromStream needs its stream open for the image's lifetime, so ms is not
                 // closed here.
                 MemoryStream ms = new MemoryStream();
-                Image tempImage = null;
                 // The icon is stretched to exactly new_width by new_height, with no cropping.
-                tempImage = this.DrawNewImage(icon, new Size(new_width,new_height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                Image tempImage = this.DrawNewImage(icon, new Size(new_width,new_height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
                 tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                newImage = Image.FromStream(ms);
+                Image newImage = Image.FromStream(ms);
                 // The input icon is disposed, the same as in the 56x56 overload.
                 icon.Dispose();
                 return newImage;
@@ -302,15 +297,13 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
         {
             try
             {
-                Image newImage = null;
                 // Image.FromStream needs its stream open for the image's lifetime, so ms is not
                 // closed here.
                 MemoryStream ms = new MemoryStream();
-                Image tempImage = null;
                 // The icon is stretched to exactly newSize, with no cropping.
-                tempImage = this.DrawNewImage(icon, new Size(newSize.Width,newSize.Height), new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
+                Image tempImage = this.DrawNewImage(icon, newSize, new Point(0, 0), new Size(icon.Width, icon.Height), Color.Transparent);
                 tempImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                newImage = Image.FromStream(ms);
+                Image newImage = Image.FromStream(ms);
                 // The input icon is disposed, the same as in the 56x56 overload.
                 icon.Dispose();
                 return newImage;

@@ -178,7 +178,7 @@ namespace Dallera.Product.GalteTiaTheme.Libraries
             // Skips the header line containing "attached" and empty lines, and keeps the text
             // before the tab. For example, "abc\tdevice" gives "abc". Serials are joined with no
             // separator.
-            string[] strresult = strReturn.ToString().Replace(Environment.NewLine, "&").Split('&');
+            string[] strresult = strReturn.Replace(Environment.NewLine, "&").Split('&');
             foreach (string str in strresult)
             {
                 if (str.IndexOf("attached") <= -1 && !str.Equals(string.Empty))
