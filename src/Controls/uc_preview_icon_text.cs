@@ -174,7 +174,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.pic_icon.Location = new Point(4, 3);
             this.pic_icon.Margin = new System.Windows.Forms.Padding(0);
             this.pic_icon.Name = "pic_icon";
-            this.pic_icon.Size = new Size(0x38, 0x38);
+            this.pic_icon.Size = new Size(56, 56);
             this.pic_icon.TabIndex = 0;
             this.pic_icon.TabStop = false;
             this.pic_icon.DoubleClick += new EventHandler(this.pic_icon_DoubleClick);
@@ -182,7 +182,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.label_text.BackColor = Color.Transparent;
             this.label_text.Font = new Font("宋体", 8f);
             this.label_text.ForeColor = Color.White;
-            this.label_text.Location = new Point(2, 0x3f);
+            this.label_text.Location = new Point(2, 63);
             this.label_text.Name = "label_text";
             this.label_text.Size = new Size(60, 13);
             this.label_text.TabIndex = 1;
@@ -193,7 +193,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             base.Controls.Add(this.pic_icon);
             base.Margin = new System.Windows.Forms.Padding(0);
             base.Name = "uc_preview_icon_text";
-            base.Size = new Size(0x40, 0x51);
+            base.Size = new Size(64, 81);
             base.Load += new EventHandler(this.uc_preview_icon_text_Load);
             ((ISupportInitialize) this.pic_icon).EndInit();
             base.ResumeLayout(false);

@@ -219,7 +219,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             Image im = this.imagehelper.ReadImageFile(NewImage);
             if (Consts.current_theme.ThemeType == "HDPI")
             {
-                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(147, 245), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
@@ -230,11 +230,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             }
             else
             {
-                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(222, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 1200), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_0.jpg"), ImageFormat.Jpeg);
                 }
@@ -257,7 +257,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             Image im = this.imagehelper.ReadImageFile(NewImage);
             if (Consts.current_theme.ThemeType == "HDPI")
             {
-                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0x93, 0xf5), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(147, 245), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
@@ -268,11 +268,11 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             }
             else
             {
-                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(0xde, 370), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap thumbnail = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(222, 370), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     thumbnail.Save(FileHelper.LocalPath(Consts.WallPaper_Path + "thumbnail_launcher.jpg"), ImageFormat.Jpeg);
                 }
-                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 0x4b0), new Point(0, 0), new Size(im.Width, im.Height)))
+                using (Bitmap bigImg = (Bitmap) this.imgHelper.DrawNewImage(im, new Size(720, 1200), new Point(0, 0), new Size(im.Width, im.Height)))
                 {
                     bigImg.Save(FileHelper.LocalPath(Consts.current_theme.STORE_PATH + @"\assets\preview\preview_launcher_1.jpg"), ImageFormat.Jpeg);
                 }
@@ -378,37 +378,37 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.panel_drawer.SuspendLayout();
             base.SuspendLayout();
             this.radio_auto.BackColor = SystemColors.ButtonShadow;
-            this.radio_auto.Location = new Point(0xf2, 0x38);
+            this.radio_auto.Location = new Point(242, 56);
             this.radio_auto.Name = "radio_auto";
-            this.radio_auto.Size = new Size(20, 0x15);
+            this.radio_auto.Size = new Size(20, 21);
             this.radio_auto.TabIndex = 15;
             this.radio_auto.TabStop = false;
             this.radio_hand.BackColor = SystemColors.ButtonShadow;
-            this.radio_hand.Location = new Point(0x4e, 0x38);
+            this.radio_hand.Location = new Point(78, 56);
             this.radio_hand.Name = "radio_hand";
-            this.radio_hand.Size = new Size(20, 0x15);
+            this.radio_hand.Size = new Size(20, 21);
             this.radio_hand.TabIndex = 14;
             this.radio_hand.TabStop = false;
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x6f, 0x3d);
+            this.label1.Location = new Point(111, 61);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x35, 12);
-            this.label1.TabIndex = 0x10;
+            this.label1.Size = new Size(53, 12);
+            this.label1.TabIndex = 16;
             this.label1.Text = "手动更新";
             this.label1.Click += new EventHandler(this.label1_Click);
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x115, 60);
+            this.label2.Location = new Point(277, 60);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x35, 12);
-            this.label2.TabIndex = 0x11;
+            this.label2.Size = new Size(53, 12);
+            this.label2.TabIndex = 17;
             this.label2.Text = "自动生成";
             this.label2.Click += new EventHandler(this.label2_Click);
             this.label9.Dock = DockStyle.Top;
             this.label9.Location = new Point(0, 0);
             this.label9.Margin = new System.Windows.Forms.Padding(0);
             this.label9.Name = "label9";
-            this.label9.Size = new Size(0x32f, 0x23);
-            this.label9.TabIndex = 0x12;
+            this.label9.Size = new Size(815, 35);
+            this.label9.TabIndex = 18;
             this.label9.Text = "预览图";
             this.label9.TextAlign = ContentAlignment.MiddleCenter;
             this.label9.Paint += new PaintEventHandler(this.label9_Paint);
@@ -417,9 +417,9 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.pic_desktop.Location = new Point(0, 0);
             this.pic_desktop.Margin = new System.Windows.Forms.Padding(0);
             this.pic_desktop.Name = "pic_desktop";
-            this.pic_desktop.Size = new Size(250, 0x1a1);
+            this.pic_desktop.Size = new Size(250, 417);
             this.pic_desktop.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.pic_desktop.TabIndex = 0x13;
+            this.pic_desktop.TabIndex = 19;
             this.pic_desktop.TabStop = false;
             this.pic_desktop.DoubleClick += new EventHandler(this.pic_desktop_DoubleClick);
             this.pic_drawer.BackColor = Color.Transparent;
@@ -427,45 +427,45 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             this.pic_drawer.Location = new Point(0, 0);
             this.pic_drawer.Margin = new System.Windows.Forms.Padding(0);
             this.pic_drawer.Name = "pic_drawer";
-            this.pic_drawer.Size = new Size(250, 0x1a1);
+            this.pic_drawer.Size = new Size(250, 417);
             this.pic_drawer.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pic_drawer.TabIndex = 20;
             this.pic_drawer.TabStop = false;
             this.pic_drawer.DoubleClick += new EventHandler(this.pic_drawer_DoubleClick);
             this.label3.AutoSize = true;
-            this.label3.Location = new Point(0x98, 0x205);
+            this.label3.Location = new Point(152, 517);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x53, 12);
-            this.label3.TabIndex = 0x15;
+            this.label3.Size = new Size(83, 12);
+            this.label3.TabIndex = 21;
             this.label3.Text = "桌面(480*800)";
             this.label4.AutoSize = true;
-            this.label4.Location = new Point(0x237, 0x205);
+            this.label4.Location = new Point(567, 517);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x53, 12);
-            this.label4.TabIndex = 0x16;
+            this.label4.Size = new Size(83, 12);
+            this.label4.TabIndex = 22;
             this.label4.Text = "抽屉(480*800)";
             this.label5.AutoSize = true;
             this.label5.Font = new Font("宋体", 9f);
-            this.label5.ForeColor = Color.FromArgb(0xa2, 0xa2, 0xa2);
-            this.label5.Location = new Point(0x49, 0x21f);
+            this.label5.ForeColor = Color.FromArgb(162, 162, 162);
+            this.label5.Location = new Point(73, 543);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0xef, 12);
-            this.label5.TabIndex = 0x17;
+            this.label5.Size = new Size(239, 12);
+            this.label5.TabIndex = 23;
             this.label5.Text = "建议使用3:5比例的图片，这样缩放不会失真";
             this.panel_desktop.AllowDrop = true;
             this.panel_desktop.Controls.Add(this.pic_desktop);
-            this.panel_desktop.Location = new Point(0x4e, 0x5b);
+            this.panel_desktop.Location = new Point(78, 91);
             this.panel_desktop.Name = "panel_desktop";
-            this.panel_desktop.Size = new Size(250, 0x1a1);
-            this.panel_desktop.TabIndex = 0x18;
+            this.panel_desktop.Size = new Size(250, 417);
+            this.panel_desktop.TabIndex = 24;
             this.panel_desktop.DragOver += new DragEventHandler(this.panel_desktop_DragOver);
             this.panel_desktop.DragDrop += new DragEventHandler(this.panel_desktop_DragDrop);
             this.panel_drawer.AllowDrop = true;
             this.panel_drawer.Controls.Add(this.pic_drawer);
-            this.panel_drawer.Location = new Point(0x1dd, 0x5b);
+            this.panel_drawer.Location = new Point(477, 91);
             this.panel_drawer.Name = "panel_drawer";
-            this.panel_drawer.Size = new Size(250, 0x1a1);
-            this.panel_drawer.TabIndex = 0x19;
+            this.panel_drawer.Size = new Size(250, 417);
+            this.panel_drawer.TabIndex = 25;
             this.panel_drawer.DragOver += new DragEventHandler(this.panel_drawer_DragOver);
             this.panel_drawer.DragDrop += new DragEventHandler(this.panel_drawer_DragDrop);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -483,7 +483,7 @@ namespace Dallera.Product.GalteTiaTheme.Controls
             base.Controls.Add(this.radio_hand);
             base.Margin = new System.Windows.Forms.Padding(0);
             base.Name = "uc_preview_image";
-            base.Size = new Size(0x32f, 0x238);
+            base.Size = new Size(815, 568);
             base.Load += new EventHandler(this.uc_preview_image_Load);
             ((ISupportInitialize) this.radio_auto).EndInit();
             ((ISupportInitialize) this.radio_hand).EndInit();
