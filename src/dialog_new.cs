@@ -31,10 +31,10 @@ namespace Dallera.Product.GalteTiaTheme
 
             pic_radio_hdpi.Image = RadioSelect;
             pic_radio_hdpi.BackColor = Color.Transparent;
-            pic_radio_hdpi.Click += new System.EventHandler(this.uc_system_radio_hdpi_Click);
+            pic_radio_hdpi.Click += new System.EventHandler(this.pic_radio_hdpi_Click);
             pic_radio_xhdpi.Image = RadioUnSelect;
             pic_radio_xhdpi.BackColor = Color.Transparent;
-            pic_radio_xhdpi.Click += new System.EventHandler(this.uc_system_radio_xhdpi_Click);
+            pic_radio_xhdpi.Click += new System.EventHandler(this.pic_radio_xhdpi_Click);
 
             // The form starts fully transparent. The Load handler starts a 5 ms timer whose first
             // tick makes it opaque and stops the timer.
@@ -100,7 +100,7 @@ namespace Dallera.Product.GalteTiaTheme
         /// <summary>
         /// label1_Click repeats this logic, so change both together.
         /// </summary>
-        private void uc_system_radio_hdpi_Click(object sender, System.EventArgs e)
+        private void pic_radio_hdpi_Click(object sender, System.EventArgs e)
         {
             themetype = "HDPI";
             pic_radio_hdpi.Image = RadioSelect;
@@ -110,7 +110,7 @@ namespace Dallera.Product.GalteTiaTheme
         /// <summary>
         /// label2_Click repeats this logic, so change both together.
         /// </summary>
-        private void uc_system_radio_xhdpi_Click(object sender, System.EventArgs e)
+        private void pic_radio_xhdpi_Click(object sender, System.EventArgs e)
         {
             themetype = "XHDPI";
             pic_radio_hdpi.Image = RadioUnSelect;

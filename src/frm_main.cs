@@ -116,8 +116,8 @@ namespace Dallera.Product.GalteTiaTheme
 
         private void btn_design_template_Click(object sender, EventArgs e)
         {
-            dialog_template dlgShowAbout = new dialog_template();
-            OpLayer op = new OpLayer(this.FindForm(), dlgShowAbout);
+            dialog_template dlgTemplate = new dialog_template();
+            OpLayer op = new OpLayer(this.FindForm(), dlgTemplate);
             op.ShowDialog();
         }
 

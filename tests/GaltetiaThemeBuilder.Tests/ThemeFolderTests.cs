@@ -31,7 +31,7 @@ namespace GaltetiaThemeBuilder.Tests
             Ui.Answer(() => Ui.Click(Ui.Get<object>(main, "Btn_CreateNew"), "CustomClickEvent"),
                 Ui.On<dialog_new>(d =>
                 {
-                    Ui.Call(d, "uc_system_radio_xhdpi_Click", d, EventArgs.Empty);
+                    Ui.Call(d, "pic_radio_xhdpi_Click", d, EventArgs.Empty);
                     Ui.Set(d, "Select_Store_Path", store);
                     Ui.Click(Ui.Get<object>(d, "uc_btn_create"));
                 }));
